@@ -1,0 +1,780 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using log4net;
+using Timer = System.Threading.Timer;
+using Newtonsoft.Json.Linq;
+
+namespace QuasaTo {
+	/// <summary>
+	/// Free-practice session controller: turns tag passes into lap rows and best-three times, keeps
+	/// the course record, drives sounds, speech and the LED board, and prints, exports and uploads
+	/// standings.
+	/// </summary>
+	public class FreeMode {
+		private delegate void AddEntryDelegate(ICTagData icTagData);
+
+		public ViewRefleshDelegate ViewReflesh;
+
+		public AddFreeLapDelegate AddFreeLap;
+
+		public RemoveFreeLapDelegate RemoveFreeLap;
+
+		protected ThreadColtrol threadColtrol;
+
+		protected Form ownerFrom;
+
+		protected FreeTableDAO freeTableDao;
+
+		protected LapTableDAO lapTableDao;
+
+		protected RaceConfig raceConfig;
+
+		protected object lockObj = new object();
+
+		private IxlaniaSpeech ixlaniaSpeech;
+
+		private Timer timer;
+
+		private bool timerflg;
+
+		private bool testMode;
+
+		private BBSPostInf bbsdPost;
+
+		private DateTime bbsCallTime = DateTime.Now;
+
+		private string courceTimeUser = "";
+
+		private ModeEnum mode;
+
+		private double courceTime;
+
+		private Dictionary<string, List<ICTagData>> entryLapMap = new Dictionary<string, List<ICTagData>>();
+
+		private DataRow[] printList;
+
+		private int printRownum = -1;
+
+		private int printPage = -1;
+
+		private Timer uploadTimer;
+
+		private bool uploadTimerflg;
+
+		private DateTime sendTime = DateTime.MinValue;
+
+		public Form OwnerFrom => ownerFrom;
+
+		public string CourceTimeUser {
+			get {
+				return courceTimeUser;
+			}
+			set {
+				courceTimeUser = value;
+			}
+		}
+
+		public double CourceTime {
+			get {
+				return courceTime;
+			}
+			set {
+				courceTime = value;
+			}
+		}
+
+		public DataRow[] GetLapDataRow(string tagid) {
+			return lapTableDao.findData(tagid);
+		}
+
+		public List<LapBean> GetLapData(string tagid) {
+			return FreeTableDAO.ConvertLapBean(lapTableDao.findData(tagid));
+		}
+
+		public List<FreeTableBean> GetEntryLapDatas() {
+			return FreeTableDAO.ConvertEntryBean(freeTableDao.SelectData());
+		}
+
+		public FreeTableBean GetEntryData(string tagid) {
+			DataRow dataRow = freeTableDao.findData(tagid);
+			if (dataRow == null) {
+				return null;
+			}
+			return FreeTableDAO.ConvertEntryBean(dataRow);
+		}
+
+		/// <summary>
+		/// Removes only the single fastest lap and then promotes the next laps into the best-three
+		/// columns.
+		/// </summary>
+		public void DeleteBestLapData(string tagid) {
+			DataRow[] bestLapData = lapTableDao.GetBestLapData(tagid);
+			if (bestLapData.Length != 0) {
+				lapTableDao.Remove(bestLapData[0]);
+			}
+			ResetBestLapData(tagid);
+		}
+
+		public void UpdateEntry(string tagid, string name, string no) {
+			DataRow dataRow = freeTableDao.findData(tagid);
+			if (dataRow == null) {
+				return;
+			}
+			dataRow["name"] = name;
+			// Blank, non-numeric or non-positive numbers leave the existing number unchanged,
+			// while the name is always overwritten.
+			if (no != null && no.Length > 0) {
+				try {
+					int num = int.Parse(no);
+					if (num > 0) {
+						dataRow["no"] = num.ToString();
+					}
+				} catch (Exception) {
+				}
+			}
+		}
+
+		/// <summary>
+		/// Rebuilds the three best-time columns from the lap table, fastest first. Slots with no
+		/// lap stay DBNull, so a driver with one lap has only the first column set.
+		/// </summary>
+		public void ResetBestLapData(string tagid) {
+			DataRow dataRow = freeTableDao.findData(tagid);
+			if (dataRow == null) {
+				return;
+			}
+			dataRow["bast"] = DBNull.Value;
+			dataRow["bast2"] = DBNull.Value;
+			dataRow["bast3"] = DBNull.Value;
+			DataRow[] bestLapData = lapTableDao.GetBestLapData(tagid);
+			for (int i = 0; i < 3 && i < bestLapData.Length; i++) {
+				DataRow dataRow2 = bestLapData[i];
+				if (i == 0) {
+					dataRow["bast"] = dataRow2["time"];
+				}
+				if (i == 1) {
+					dataRow["bast2"] = dataRow2["time"];
+				}
+				if (i == 2) {
+					dataRow["bast3"] = dataRow2["time"];
+				}
+			}
+		}
+
+		protected virtual FreeTableDAO createFreeTableDAO(DataTable table, CommonData commonData) {
+			return new FreeTableDAO(table, commonData);
+		}
+
+		protected virtual LapTableDAO createLapTableDAO(DataTable table) {
+			return new LapTableDAO(table);
+		}
+
+		/// <summary>
+		/// The per-second board timer starts here, before doStart, but it only sends anything while
+		/// the mode is DoRace.
+		/// </summary>
+		public FreeMode(ThreadColtrol threadColtrol, RaceConfig raceConfig, DataTable racetable, DataTable laptable, Form ownerFrom) {
+			this.raceConfig = raceConfig;
+			this.threadColtrol = threadColtrol;
+			this.threadColtrol.CommonData.ICTagRecive += commonData_ICTagRecive;
+			this.ownerFrom = ownerFrom;
+			freeTableDao = createFreeTableDAO(racetable, threadColtrol.CommonData);
+			lapTableDao = createLapTableDAO(laptable);
+			timer = new Timer(timer_Callback, null, 0, 1000);
+			ixlaniaSpeech = IxlaniaSpeech.getInstance();
+			// The entry table is cleared at construction, so every FreeMode instance starts with
+			// no entries.
+			freeTableDao.Clear();
+			UpdateConfig(raceConfig);
+		}
+
+		public virtual void UpdateConfig(RaceConfig raceConfig) {
+			object obj = lockObj;
+			Monitor.Enter(obj);
+			try {
+			} finally {
+				Monitor.Exit(obj);
+			}
+		}
+
+		public void Dispose() {
+		}
+
+		/// <summary>
+		/// The finalizer disposes both timers. Dispose does nothing, so the timers keep running
+		/// until this object is finalized.
+		/// </summary>
+		~FreeMode() {
+			if (timer != null) {
+				timer.Dispose();
+				timer = null;
+			}
+			if (uploadTimer != null) {
+				uploadTimer.Dispose();
+				uploadTimer = null;
+			}
+		}
+
+		/// <summary>
+		/// Starts only from the idle mode and returns false otherwise, so repeated calls cannot
+		/// start the threads twice. If the board fails to initialise, a message is shown and the
+		/// session still starts without it.
+		/// </summary>
+		public bool doStart(bool test) {
+			object obj = lockObj;
+			Monitor.Enter(obj);
+			try {
+				if (mode == ModeEnum.Non) {
+					if (raceConfig.ExtBBSConfig.ExtBbsOn) {
+						try {
+							bbsdPost = BBSPostFactory.getInstance(raceConfig.ExtBBSConfig.ExtBbsType, raceConfig.ExtBBSConfig.ExtBbsIPAdress, raceConfig.ExtBBSConfig.ExtBbsPort);
+						} catch (Exception ex) {
+							LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+							MessageBox.Show("拡張電光掲示板の初期化に失敗しました。", "拡張電光掲示板エラー", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						}
+					}
+					threadColtrol.InitThread(test);
+					threadColtrol.StartThread(test);
+					mode = ModeEnum.DoRace;
+					testMode = test;
+					if (raceConfig.RemoteConfig.UploadBestLap) {
+						// The interval is set in minutes; for example 5 gives 300000 ms. The first
+						// upload fires immediately.
+						uploadTimer = new Timer(uploadBestLap, null, 0, 60000 * raceConfig.RemoteConfig.UploadInterval);
+					}
+					return true;
+				}
+				return false;
+			} finally {
+				Monitor.Exit(obj);
+			}
+		}
+
+		/// <summary>
+		/// Each step has its own try block so that a failure in one does not prevent the final
+		/// upload or the thread and board shutdown.
+		/// </summary>
+		public void doStop() {
+			try {
+				// The lock is taken on the timer object itself. When no upload timer exists,
+				// Monitor.Enter throws on null and the catch skips this step.
+				Timer obj2 = uploadTimer;
+				Monitor.Enter(obj2);
+				try {
+					if (uploadTimer != null) {
+						uploadTimer.Dispose();
+						uploadTimer = null;
+					}
+				} finally {
+					Monitor.Exit(obj2);
+				}
+			} catch (Exception) {
+			}
+			try {
+				if (raceConfig.RemoteConfig.UploadBestLap) {
+					// After the periodic timer is cancelled, one last upload runs on the thread
+					// pool so laps recorded since the last interval still reach the server.
+					ThreadPool.QueueUserWorkItem(postLapDatas);
+				}
+			} catch (Exception) {
+			}
+			try {
+				object obj = lockObj;
+				Monitor.Enter(obj);
+				try {
+					mode = ModeEnum.Non;
+					threadColtrol.StopThread();
+					if (bbsdPost != null) {
+						bbsdPost.Close();
+						bbsdPost = null;
+					}
+				} finally {
+					Monitor.Exit(obj);
+				}
+			} catch (Exception) {
+			}
+		}
+
+		/// <summary>
+		/// Fires every second from the thread pool. The flag drops a tick while the previous send
+		/// is still running, so a slow board connection does not pile up overlapping sends.
+		/// </summary>
+		private void timer_Callback(object sender) {
+			if (timer == null) {
+				return;
+			}
+			lock (timer) {
+				if (timerflg) {
+					return;
+				}
+				timerflg = true;
+			}
+			try {
+				if (mode == ModeEnum.DoRace) {
+					SendExtBBS();
+				}
+			} catch (Exception ex) {
+				LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+			} finally {
+				timerflg = false;
+			}
+		}
+
+		private void SendExtBBS() {
+			if (bbsdPost == null) {
+				return;
+			}
+			try {
+				DataRow[] array = freeTableDao.SelectDataBast(raceConfig.BbsConfig.EntryDelTime);
+				List<BBSDate> list = new List<BBSDate>();
+				DataRow[] array2 = array;
+				foreach (DataRow dataRow in array2) {
+					BBSDate bBSDate = new BBSDate();
+					// Two spaces keep the number column filled when an entry has no number.
+					bBSDate.No = "  ";
+					if (dataRow["no"] != DBNull.Value && dataRow["no"] != null) {
+						bBSDate.No = dataRow["no"].ToString();
+					}
+					bBSDate.Lap = 0;
+					if (dataRow["lap"] != DBNull.Value && dataRow["lap"] != null) {
+						bBSDate.Lap = (int)dataRow["lap"];
+					}
+					bBSDate.Time = TimeSpan.Zero;
+					DateTime d = (DateTime)dataRow["time"];
+					TimeSpan timeSpan = DateTime.Now.Subtract(d);
+					// For about three seconds after a pass the board shows that lap's time, then
+					// switches to the driver's best. Times are sent in whole milliseconds, so
+					// 32.4567 s is sent as 32456 ms.
+					if (timeSpan.TotalSeconds > 3.0) {
+						if (dataRow["bast"] != DBNull.Value && dataRow["lap"] != null) {
+							double num = (double)dataRow["bast"];
+							bBSDate.Time = new TimeSpan(0, 0, 0, 0, (int)(num * 1000.0));
+						}
+					} else if (dataRow["laptime"] != DBNull.Value && dataRow["laptime"] != null) {
+						double num2 = (double)dataRow["laptime"];
+						bBSDate.Time = new TimeSpan(0, 0, 0, 0, (int)(num2 * 1000.0));
+					}
+					list.Add(bBSDate);
+				}
+				bbsdPost.SendPosLedBBS(list);
+			} catch (Exception ex) {
+				LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+			}
+		}
+
+		private void commonData_ICTagRecive(ICTagData data) {
+			try {
+				if (mode == ModeEnum.DoRace) {
+					doRaceICTagReciv(data);
+				}
+			} catch (Exception ex) {
+				LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+			}
+		}
+
+		/// <summary>
+		/// Tag events arrive off the UI thread; marshalling through the owner form keeps DataTable
+		/// access on the UI thread. This throws if the form has no window handle yet or has been
+		/// disposed.
+		/// </summary>
+		private void doRaceICTagReciv(ICTagData data) {
+			ownerFrom.BeginInvoke(new AddEntryDelegate(AddEntry), new object[1]
+			{
+				data
+			});
+		}
+
+		public void LapClear(string tagid) {
+			try {
+				freeTableDao.LapClear(tagid);
+				lapTableDao.Clear(tagid);
+				if (RemoveFreeLap != null) {
+					RemoveFreeLap(tagid);
+				}
+			} catch (Exception ex) {
+				LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+			}
+		}
+
+		private void callBestVoice(FreeTableDAO.FreeTableRow row, double laptime) {
+			// Laps slower than MaxVoiceTime are never spoken, whichever voice setting is on.
+			if (laptime <= raceConfig.BbsConfig.MaxVoiceTime) {
+				if (raceConfig.BbsConfig.OnBastLapVoice) {
+					try {
+						string t = string.Format(raceConfig.BbsConfig.BbsBastCall, laptime.ToString("0.00"));
+						ixlaniaSpeech.Speak(t);
+					} catch (Exception ex) {
+						LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+					}
+				} else {
+					callLapVoice(row, laptime);
+				}
+			}
+		}
+
+		private void callBest2Voice(FreeTableDAO.FreeTableRow row, double laptime) {
+			if (laptime <= raceConfig.BbsConfig.MaxVoiceTime) {
+				if (raceConfig.BbsConfig.OnBastLapVoice) {
+					try {
+						string t = string.Format("{0}", laptime.ToString("0.00"));
+						ixlaniaSpeech.Speak(t);
+					} catch (Exception ex) {
+						LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+					}
+				} else {
+					callLapVoice(row, laptime);
+				}
+			}
+		}
+
+		private void callCBestVoice(FreeTableDAO.FreeTableRow row, double laptime) {
+			if (laptime <= raceConfig.BbsConfig.MaxVoiceTime) {
+				if (raceConfig.BbsConfig.OnCourseTimeVoice) {
+					try {
+						string t = string.Format(raceConfig.BbsConfig.BbsCBastCall, laptime.ToString("0.00"));
+						ixlaniaSpeech.Speak(t);
+					} catch (Exception ex) {
+						LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+					}
+				} else {
+					callLapVoice(row, laptime);
+				}
+			}
+		}
+
+		private void callLapVoice(FreeTableDAO.FreeTableRow row, double laptime) {
+			// Written as a negated <= so a NaN lap time is also rejected.
+			if (!(laptime <= raceConfig.BbsConfig.MaxVoiceTime)) {
+				return;
+			}
+			try {
+				if ((bool)row.Row["voice"]) {
+					string tagid = (string)row.Row["tagid"];
+					Tag2Name tag2Name = threadColtrol.CommonData.GetTag2Name(tagid);
+					int num = 0;
+					double num2 = 1.0;
+					if (tag2Name != null) {
+						num = tag2Name.LapSoundMode;
+						num2 = tag2Name.LapSoundTime;
+					}
+					// Sound mode 0 (also used when the tag has no name entry) speaks every lap.
+					// Any other mode speaks only laps within LapSoundTime seconds of the driver's
+					// best; for example best 30.00 and window 1.0 speaks 30.99 but not 31.00.
+					if (num == 0) {
+						string t = string.Format("{0}", laptime.ToString("0.00"));
+						ixlaniaSpeech.Speak(t);
+					} else {
+						double num3 = (double)row.Row["bast"];
+						if (laptime - num3 >= num2) {
+							return;
+						}
+						string t2 = string.Format("{0}", laptime.ToString("0.00"));
+						ixlaniaSpeech.Speak(t2);
+					}
+				}
+			} catch (Exception ex) {
+				LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+			}
+		}
+
+		/// <summary>
+		/// Runs on the UI thread via BeginInvoke, so table updates and the callbacks below happen
+		/// in pass order on one thread.
+		/// </summary>
+		private void AddEntry(ICTagData data) {
+			try {
+				FreeTableDAO.FreeTableRow freeTableRow = freeTableDao.AddData(data);
+				bool flag = false;
+				// A pass with zero or negative lap time (such as a driver's first crossing)
+				// updates the entry row only; no lap is recorded and no sound plays.
+				if (data.LapTime > 0.0) {
+					int num = 0;
+					if (freeTableRow.Row["lap"] != DBNull.Value) {
+						num = (int)freeTableRow.Row["lap"];
+					}
+					lapTableDao.AddData(num, data);
+					if (freeTableRow.Row["bast"] != DBNull.Value) {
+						double num2 = (double)freeTableRow.Row["bast"];
+						// A course time of zero means no record yet, so the first best lap seen
+						// sets it silently; only a later, strictly lower best lap plays the record
+						// sound.
+						if (courceTime == 0.0) {
+							courceTime = num2;
+							courceTimeUser = data.Name;
+						} else if (num2 < courceTime) {
+							courceTime = num2;
+							courceTimeUser = data.Name;
+							if (raceConfig.BbsConfig.OnCourseTimeSound) {
+								lock (lockObj) {
+									ixlaniaSpeech.cbastSound.Play();
+									// Once the record sound has played, the personal-best sounds
+									// below are skipped so only one sound fires per pass.
+									flag = true;
+									callCBestVoice(freeTableRow, courceTime);
+								}
+							}
+						}
+					}
+					if (!flag) {
+						if (freeTableRow.BastFlg) {
+							if (raceConfig.BbsConfig.OnBastLapSound) {
+								lock (lockObj) {
+									ixlaniaSpeech.bastSound.Play();
+									callBestVoice(freeTableRow, data.LapTime);
+								}
+							}
+						} else if (freeTableRow.Bast2Flg) {
+							if (raceConfig.BbsConfig.OnBastLapSound) {
+								lock (lockObj) {
+									ixlaniaSpeech.bastSound2.Play();
+									callBest2Voice(freeTableRow, data.LapTime);
+								}
+							}
+						} else if (freeTableRow.Bast3Flg) {
+							if (raceConfig.BbsConfig.OnBastLapSound) {
+								lock (lockObj) {
+									// Third-best uses the same sound and speech as second-best.
+									ixlaniaSpeech.bastSound2.Play();
+									callBest2Voice(freeTableRow, data.LapTime);
+								}
+							}
+						} else {
+							// Ordinary laps always play the pass sound, whatever the best-lap
+							// sound setting.
+							lock (lockObj) {
+								ixlaniaSpeech.bbsPassSound.Play();
+								callLapVoice(freeTableRow, data.LapTime);
+							}
+						}
+					}
+				}
+				if (ViewReflesh != null) {
+					ViewReflesh(mode);
+				}
+				if (AddFreeLap != null) {
+					FreeTableBean obj = FreeTableDAO.ConvertEntryBean(freeTableRow.Row);
+					AddFreeLap(obj);
+				}
+			} catch (Exception ex) {
+				LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+			}
+		}
+
+		/// <summary>
+		/// Must be called before printing: it takes a snapshot of the standings and resets the row
+		/// and page counters that PrintPage continues from page to page.
+		/// </summary>
+		public void PrintInit() {
+			printList = freeTableDao.SelectDataBast();
+			printRownum = 0;
+			printPage = 1;
+		}
+
+		public void PrintPage(object sender, PrintPageEventArgs e) {
+			if (printList != null && printList.Length != 0) {
+				int num = printTitle(e);
+				Font font = new Font("ＭＳ 明朝", 10f);
+				Size size = TextRenderer.MeasureText("サイズ用", font);
+				// Adds one fifth of the text height as spacing between rows.
+				size.Height += size.Height / 5;
+				Pen pen = new Pen(Color.Black, 1f);
+				num += size.Height / 2;
+				double num2 = e.MarginBounds.Width;
+				// The columns take 10/40/10/10/10/10 percent, which is 90% of the margin width.
+				int width = (int)(num2 * 0.1);
+				int width2 = (int)(num2 * 0.4);
+				int width3 = (int)(num2 * 0.1);
+				int width4 = (int)(num2 * 0.1);
+				int width5 = (int)(num2 * 0.1);
+				int width6 = (int)(num2 * 0.1);
+				int num3 = e.MarginBounds.Left;
+				Rectangle rectangle = new Rectangle(num3, num, width, size.Height);
+				num3 += width;
+				Rectangle rectangle2 = new Rectangle(num3, num, width2, size.Height);
+				num3 += width2;
+				Rectangle rectangle3 = new Rectangle(num3, num, width3, size.Height);
+				num3 += width3;
+				Rectangle rectangle4 = new Rectangle(num3, num, width4, size.Height);
+				num3 += width4;
+				Rectangle rectangle5 = new Rectangle(num3, num, width5, size.Height);
+				num3 += width5;
+				Rectangle rectangle6 = new Rectangle(num3, num, width6, size.Height);
+				num3 += width6;
+				Rectangle rectangle7 = new Rectangle(e.MarginBounds.Left, num, num3, size.Height);
+				StringFormat stringFormat = new StringFormat();
+				stringFormat.Alignment = StringAlignment.Near;
+				StringFormat stringFormat2 = new StringFormat();
+				stringFormat2.Alignment = StringAlignment.Far;
+				e.Graphics.DrawString("ID", font, Brushes.Black, rectangle, stringFormat);
+				e.Graphics.DrawString("Name", font, Brushes.Black, rectangle2, stringFormat);
+				e.Graphics.DrawString("Lap", font, Brushes.Black, rectangle3, stringFormat2);
+				e.Graphics.DrawString("Time1", font, Brushes.Black, rectangle4, stringFormat2);
+				e.Graphics.DrawString("Time2", font, Brushes.Black, rectangle5, stringFormat2);
+				e.Graphics.DrawString("Time3", font, Brushes.Black, rectangle6, stringFormat2);
+				e.Graphics.DrawLine(pen, rectangle7.Left, rectangle7.Bottom, rectangle7.Right, rectangle7.Bottom);
+				int num4 = size.Height + num;
+				// This is the number of rows that fit below the header on the current page. The
+				// loop resumes at printRownum, and HasMorePages asks for another page while rows
+				// remain.
+				int num5 = (e.MarginBounds.Bottom - num4) / size.Height;
+				for (int i = 0; i < num5 && printRownum < printList.Length; i++) {
+					num4 = (i + 1) * size.Height + num;
+					rectangle7.Y = num4;
+					rectangle.Y = num4;
+					rectangle2.Y = num4;
+					rectangle3.Y = num4;
+					rectangle4.Y = num4;
+					rectangle5.Y = num4;
+					rectangle6.Y = num4;
+					DataRow dataRow = printList[printRownum];
+					string text = (string)dataRow["no"];
+					string text2 = (string)dataRow["name"];
+					string text3 = "";
+					string text4 = "";
+					string text5 = "";
+					string text6 = "";
+					if (dataRow["lap"] != DBNull.Value) {
+						text3 = ((int)dataRow["lap"]).ToString();
+					}
+					if (dataRow["bast"] != DBNull.Value) {
+						text4 = ((double)dataRow["bast"]).ToString("0.000");
+					}
+					if (dataRow["bast2"] != DBNull.Value) {
+						text5 = ((double)dataRow["bast2"]).ToString("0.000");
+					}
+					if (dataRow["bast3"] != DBNull.Value) {
+						text6 = ((double)dataRow["bast3"]).ToString("0.000");
+					}
+					e.Graphics.DrawString(text, font, Brushes.Black, rectangle, stringFormat);
+					e.Graphics.DrawString(text2, font, Brushes.Black, rectangle2, stringFormat);
+					e.Graphics.DrawString(text3, font, Brushes.Black, rectangle3, stringFormat2);
+					e.Graphics.DrawString(text4, font, Brushes.Black, rectangle4, stringFormat2);
+					e.Graphics.DrawString(text5, font, Brushes.Black, rectangle5, stringFormat2);
+					e.Graphics.DrawString(text6, font, Brushes.Black, rectangle6, stringFormat2);
+					rectangle7.Height = size.Height;
+					e.Graphics.DrawLine(pen, rectangle7.Left, rectangle7.Bottom, rectangle7.Right, rectangle7.Bottom);
+					printRownum++;
+				}
+				if (printRownum < printList.Length) {
+					printPage++;
+					e.HasMorePages = true;
+				} else {
+					e.HasMorePages = false;
+				}
+			}
+		}
+
+		private int printTitle(PrintPageEventArgs e) {
+			string text = DateTime.Now.ToString("yyyy年 MM月 dd日 HH:mm:ss") + " フリー走行 Page[" + printPage.ToString() + "]";
+			Font font = new Font("ＭＳ 明朝", 16f);
+			e.Graphics.DrawString(text, font, Brushes.Black, (float)e.MarginBounds.Left, e.MarginBounds.Top, new StringFormat());
+			Size size = TextRenderer.MeasureText(text, font);
+			int num = e.MarginBounds.Top + size.Height;
+			Pen pen = new Pen(Color.Black, 3f);
+			e.Graphics.DrawLine(pen, e.MarginBounds.Left, num, e.MarginBounds.Right, num);
+			return num;
+		}
+
+		public void exportCsv(string filename) {
+			printList = freeTableDao.SelectDataBast();
+			StringBuilder stringBuilder = new StringBuilder();
+			// The header line uses a 12-hour clock with no AM/PM, unlike the 24-hour print title.
+			stringBuilder.Append(DateTime.Now.ToString("yyyy年 MM月 dd日 hh:mm") + " フリー走行").AppendLine();
+			stringBuilder.AppendFormat("No,Name,Lap,Time1,Time2,Time3").AppendLine();
+			DataRow[] array = printList;
+			foreach (DataRow dataRow in array) {
+				string arg = (string)dataRow["no"];
+				string arg2 = (string)dataRow["name"];
+				string arg3 = "";
+				string arg4 = "";
+				string arg5 = "";
+				string arg6 = "";
+				if (dataRow["lap"] != DBNull.Value) {
+					arg3 = ((int)dataRow["lap"]).ToString();
+				}
+				if (dataRow["bast"] != DBNull.Value) {
+					arg4 = ((double)dataRow["bast"]).ToString("0.000");
+				}
+				if (dataRow["bast2"] != DBNull.Value) {
+					arg5 = ((double)dataRow["bast2"]).ToString("0.000");
+				}
+				if (dataRow["bast3"] != DBNull.Value) {
+					arg6 = ((double)dataRow["bast3"]).ToString("0.000");
+				}
+				// Only the name is quoted, so commas in a name do not split the column. Quotes
+				// inside a name are not escaped.
+				stringBuilder.AppendFormat("{0},\"{1}\",{2},{3},{4},{5}", arg, arg2, arg3, arg4, arg5, arg6).AppendLine();
+			}
+			// The file is written in Shift_JIS so the Japanese header and names keep their
+			// encoding; the file is overwritten, not appended to.
+			using (StreamWriter streamWriter = new StreamWriter(filename, append: false, Encoding.GetEncoding("shift_jis"))) {
+				streamWriter.Write(stringBuilder);
+			}
+		}
+
+		/// <summary>
+		/// The flag skips an upload while the previous one is still in progress. Returns early
+		/// after a stop, because doStop clears the timer.
+		/// </summary>
+		private void uploadBestLap(object sender) {
+			if (mode != ModeEnum.DoRace || uploadTimer == null) {
+				return;
+			}
+			lock (uploadTimer) {
+				if (uploadTimerflg) {
+					return;
+				}
+				uploadTimerflg = true;
+			}
+			try {
+				postLapDatas(sender);
+			} finally {
+				uploadTimerflg = false;
+			}
+		}
+
+		/// <summary>
+		/// Only tags with a registered name are uploaded, each with up to three best laps. An empty
+		/// list sends nothing and leaves sendTime unchanged.
+		/// </summary>
+		protected virtual void postLapDatas(object sender) {
+			try {
+				List<string> list = new List<string>();
+				DataRow[] array = freeTableDao.SelectDataBast();
+				foreach (DataRow dataRow in array) {
+					string text = (string)dataRow["tagid"];
+					DateTime uT = (DateTime)dataRow["time"];
+					if (threadColtrol.CommonData.GetTag2Name(text) != null) {
+						list.Add(text);
+					}
+				}
+				if (list.Count <= 0) {
+					return;
+				}
+				ServerAccess serverAccess = new ServerAccess(raceConfig);
+				JArray jArray = new JArray();
+				foreach (string item in list) {
+					Tag2Name tag2Name = threadColtrol.CommonData.GetTag2Name(item);
+					DataRow[] bestLapData = lapTableDao.GetBestLapData(item);
+					List<LapBean> list2 = new List<LapBean>();
+					for (int i = 0; i < 3 && i < bestLapData.Length; i++) {
+						LapBean item2 = FreeTableDAO.ConvertLap(bestLapData[i]);
+						list2.Add(item2);
+					}
+					jArray.Add(serverAccess.getJSonEntrys(tag2Name, list2));
+				}
+				serverAccess.postEntrys(jArray);
+				sendTime = DateTime.Now;
+			} catch (Exception ex) {
+				LogManager.GetLogger(GetType()).Error(ex.Message, ex);
+			}
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System.Media;
+using System.Windows.Forms;
+
+using Tag2Common.Utilities;
+using Tag2Common.ReceiverBuffer;
+
+using log4net;
+using log4net.Config;
+
+using ZedGraph;
+
+namespace QuasaTo
+{
+	public partial class FrmMain : Form
+	{
+		/// <summary>
+		/// Signature for marshalling an entry update onto the UI thread; clearEntry selects whether
+		/// the entry is cleared.
+		/// </summary>
+		private delegate void onEntryDelegate(bool clearEntry);
+		private delegate void onStartDelegate();
+
+	}
+}
