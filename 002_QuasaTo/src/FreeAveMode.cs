@@ -2,9 +2,6 @@ using System.Windows.Forms;
 using System.Windows;
 using System.Data;
 
-using Tag2LCIC.Thread;
-using Rensazo.Chart;
-using Tag2LCIC.Csv;
 using Newtonsoft.Json;
 namespace QuasaTo
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Tag2Common;
 using log4net;
 using Newtonsoft.Json;
 using FTD2XX_NET;

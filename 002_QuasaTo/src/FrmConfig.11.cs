@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Tag2Common.Common;
 using System.Speech.Synthesis;
 using log4net;
 using System.Speech.Synthesis.TtsEngine;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Speech.Synthesis;
 
-using Tag2Common;
 
 using log4net;
 

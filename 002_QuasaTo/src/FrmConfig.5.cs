@@ -6,17 +6,7 @@ using log4net;
 using System.Speech;
 using System.Speech.Synthesis;
 using Microsoft.Win32;
-using Tag2;
 using QuasaTo;
-using Tag2Event;
-using Tag2Speek;
-using Tag2Wav;
-using Tag2AT;
-using Tag2KLM;
-using Tag2PN;
-using Tag2Event.Event;
-using ICTag2Player;
-using Tag2Util;
 
 namespace QuasaTo
 {

@@ -1,13 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Tag2Common.AppLog;
-using Tag2Common.Config;
 using log4net;
 using System.Speech.Synthesis;
 
 using Microsoft.DirectX.DirectSound;
-using ICTagLapCounter2.Class;
 
 namespace QuasaTo
 {

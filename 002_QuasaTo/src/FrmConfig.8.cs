@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.DirectX.DirectSound;
-using Tag2Common;
 using ZedGraph;
 
 // ************************************************************************************************

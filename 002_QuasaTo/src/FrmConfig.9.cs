@@ -8,7 +8,6 @@ namespace QuasaTo
     using System.IO.Ports;
     using System.Windows.Forms;
     using QuasaTo;
-    using Tag2Common;
     using Newtonsoft.Json;
 
     public partial class FrmConfig : Form, ICTagRecvInf

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using log4net;
 
-using Tag2Common;
 using System.Drawing.Printing;
 
 namespace QuasaTo {

@@ -7,11 +7,6 @@ using System.Xml.Serialization;
 using System.Text;
 using System.Windows.Forms;
 
-using QuasaTo.Common;
-using QuasaTo.ThreadEvents;
-using QuasaTo.Mode;
-using QuasaTo.Config;
-using ICTagLapCounter;
 
 namespace QuasaTo
 {

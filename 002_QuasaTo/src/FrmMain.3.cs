@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using Tag2Ctrl;
-using Tag2Lib;
 
 using Log4net = log4net;
 using System.Xml.Serialization;
@@ -523,8 +521,8 @@ namespace QuasaTo
                 Tag2Name tag2Name = commonData.GetTag2Name(key);
                 if (tag2Name != null)
                 {
-                    int entry_id = tag2Name.EntryId;
-                    int userid = tag2Name.Userid;
+                    int.TryParse(tag2Name.EntryId, out int entry_id);
+                    int.TryParse(tag2Name.Userid, out int userid);
                     int carType = tag2Name.CarType;
                 }
 

@@ -3,30 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using ICTag2.Common;
-using ICTag2.Common.Data;
-using ICTag2.Common.Data.Config;
-
 using log4net;
 using QuasaTo.RaceResult;
-using QuasaTo.Shape;
 
 namespace QuasaTo
 {
     public partial class FrmMain : Form
     {
-        private CommonData commonData = null;
-
-        private TrainingMode trainingMode = null;
-        private TrainingMode2 trainingMode2 = null;
-        private TrainingModeBest trainingModeBest = null;
-        private TrainingModeStager trainingModeStager = null;
-        private RaceConfig raceConfig = null;
-
-        private FrmRaceProgram frmRaceProgram = null;
-        private FrmRaceResult frmRaceResult = null;
-        private FrmSelectRace frmSelectRace = null;
-
         /// <summary>
         /// F4 to F7 act only when the matching button is enabled, so the keyboard follows the same
         /// state as the buttons.
@@ -352,7 +335,6 @@ namespace QuasaTo
         /// Grid row targeted by the context menu, or -1 when the menu was requested outside a data
         /// row, such as the header.
         /// </summary>
-        private int selectRow = -1;
 
         /// <summary>
         /// Remembers the clicked row for the lap +1/-1 menu items and shows that driver's name as

@@ -1,8 +1,6 @@
 using System.Media;
 using System.Windows.Forms;
 
-using Tag2Common.Utilities;
-using Tag2Common.ReceiverBuffer;
 
 using log4net;
 using log4net.Config;

@@ -15,7 +15,6 @@ using System.Reflection;
 using System.Drawing.Printing;
 using Microsoft.DirectX.DirectSound;
 using QuasaTo.RaceResult;
-using FTDI;
 
 namespace QuasaTo
 {

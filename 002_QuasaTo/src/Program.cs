@@ -1,8 +1,5 @@
 using System;
 
-using Tag2LapUtil.usb;
-using Tag2StationUtil.usb;
-using Tag2Common.Common;
 using FTD2XX_NET;
 using System.Windows.Forms;
 using System.Threading;

@@ -3,8 +3,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using QuasaTo.util;
-using Tag2Util;
 
 namespace QuasaTo {
     /// <summary>

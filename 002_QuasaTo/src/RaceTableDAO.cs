@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
-using QuasaTo.util;
 
 namespace QuasaTo
 {

@@ -1,5 +1,4 @@
 using log4net;
-using Tag2Common.Common;
 using System.Windows.Forms;
 using System.Speech.Synthesis;
 

@@ -1,7 +1,6 @@
 using System;
 using log4net;
 using System.Threading;
-using Tag2Common.CamClient.Http;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuasaTo.RaceResult;

@@ -1,7 +1,6 @@
 namespace QuasaTo.RaceResult
 {
     using System.Text;
-    using Tag2.Util;
 
     /// <summary>
     /// レース結果
