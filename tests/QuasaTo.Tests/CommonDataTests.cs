@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
@@ -5,6 +6,7 @@ using Xunit;
 
 namespace QuasaTo.Tests
 {
+    [Collection("user files")]
     public class CommonDataTests
     {
         private static void Pass(CommonData commonData, string id, long time)
@@ -29,14 +31,14 @@ namespace QuasaTo.Tests
                 Pass(commonData, "A", 0);
                 Pass(commonData, "A", 5);
                 Pass(commonData, "A", 30);
-                Thread.Sleep(500);
+                Wait.Until(() => laps.Count == 1);
                 Pass(commonData, "A", 1000);
-                Thread.Sleep(500);
+                Wait.Until(() => laps.Count == 2);
                 // 3.00 s is under MinLap: only the short-lap event sees it.
                 Pass(commonData, "A", 1300);
-                Thread.Sleep(500);
+                Wait.Until(() => shortLaps.Count == 1);
                 Pass(commonData, "A", 1800);
-                Thread.Sleep(500);
+                Wait.Until(() => laps.Count == 3);
             }
             finally
             {
@@ -47,6 +49,19 @@ namespace QuasaTo.Tests
             Assert.Equal(new[] { 2, 1, 1 }, laps.ConvertAll(d => d.Hit));
             Assert.Equal("名無:A", laps[0].Name);
             Assert.Equal(3.0, Assert.Single(shortLaps).LapTime);
+        }
+    }
+
+    internal static class Wait
+    {
+        /// <summary>Waits up to ten seconds for a condition that another thread makes true.</summary>
+        public static void Until(Func<bool> condition)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!condition() && clock.ElapsedMilliseconds < 10000)
+            {
+                Thread.Sleep(20);
+            }
         }
     }
 }
