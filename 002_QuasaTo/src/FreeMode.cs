@@ -38,7 +38,7 @@ namespace QuasaTo {
 
 		protected object lockObj = new object();
 
-		private IxlaniaSpeech ixlaniaSpeech;
+		private RpkSpeech ixlaniaSpeech;
 
 		private Timer timer;
 
@@ -188,7 +188,7 @@ namespace QuasaTo {
 			freeTableDao = createFreeTableDAO(racetable, threadColtrol.CommonData);
 			lapTableDao = createLapTableDAO(laptable);
 			timer = new Timer(timer_Callback, null, 0, 1000);
-			ixlaniaSpeech = IxlaniaSpeech.getInstance();
+			ixlaniaSpeech = RpkSpeech.getInstance();
 			// The entry table is cleared at construction, so every FreeMode instance starts with
 			// no entries.
 			freeTableDao.Clear();

@@ -56,7 +56,7 @@ namespace QuasaTo
             // Non.
             timer = new System.Threading.Timer(this.timer_Callback, null, 0, 100);
 
-            ixlaniaSpeech = IxlaniaSpeech.getInstance();
+            rpkSpeech = RpkSpeech.getInstance();
 
             raceTableDao.Clear();
             UpdateConfig(raceConfig);
@@ -367,7 +367,7 @@ namespace QuasaTo
                         // Only the third signal is also spoken. StartCall is a format string given
                         // the number 3.
                         sb2.AppendFormat(raceConfig.RaceVoiceConfig.StartCall, 3);
-                        ixlaniaSpeech.Speak(sb2.ToString());
+                        rpkSpeech.Speak(sb2.ToString());
 
                         startPi3Flg = true;
                         if (this.SignalReflesh != null)
@@ -597,14 +597,14 @@ namespace QuasaTo
                     startCount++;
                     if (raceConfig.StakerCallConfig.CallSountFlg)
                     {
-                        ixlaniaSpeech.startSound.Play();
+                        rpkSpeech.startSound.Play();
                     }
                     else
                     {
                         StringBuilder sb = new StringBuilder();
                         // CallText is formatted with the running starter number, starting at 1.
                         sb.AppendFormat(raceConfig.StakerCallConfig.CallText, startCount);
-                        ixlaniaSpeech.Speak(sb.ToString(), this.raceConfig.StakerCallConfig.CallSpeed);
+                        rpkSpeech.Speak(sb.ToString(), this.raceConfig.StakerCallConfig.CallSpeed);
                     }
                 }
             }
@@ -644,7 +644,7 @@ namespace QuasaTo
                     {
                         StringBuilder sb2 = new StringBuilder();
                         sb2.AppendFormat(raceConfig.RaceVoiceConfig.TimeCall1, min);
-                        ixlaniaSpeech.Speak(sb2.ToString());
+                        rpkSpeech.Speak(sb2.ToString());
                     }
 
                     if (raceConfig.AnTimeLap)
@@ -683,7 +683,7 @@ namespace QuasaTo
                         {
                             StringBuilder sb2 = new StringBuilder();
                             sb2.AppendFormat(raceConfig.RaceVoiceConfig.TimeCall2, sec);
-                            ixlaniaSpeech.Speak(sb2.ToString());
+                            rpkSpeech.Speak(sb2.ToString());
                         }
 
                         if (sec == 60)
@@ -704,7 +704,7 @@ namespace QuasaTo
                     {
                         timeCallMap.Add(sec, sec);
 
-                        ixlaniaSpeech.Speak(raceConfig.RaceVoiceConfig.TimeUp);
+                        rpkSpeech.Speak(raceConfig.RaceVoiceConfig.TimeUp);
                     }
                 }
             }
@@ -754,7 +754,7 @@ namespace QuasaTo
                     }
                     // The trailing punctuation adds a spoken pause between cars.
                     sb.Append("、。");
-                    ixlaniaSpeech.Speak(sb.ToString());
+                    rpkSpeech.Speak(sb.ToString());
                 }
             }
             catch (Exception e)
@@ -781,7 +781,7 @@ namespace QuasaTo
                     trainingEntryDataMap.Add(data.Id, trainingEntryData);
                 }
 
-                ixlaniaSpeech.passSound.Play();
+                rpkSpeech.passSound.Play();
 
                 ICTagData data1 = new ICTagData();
                 data1.Copy(data);
@@ -998,7 +998,7 @@ namespace QuasaTo
 
                             StringBuilder sb4 = new StringBuilder();
                             sb4.AppendFormat(raceConfig.RaceVoiceConfig.RaceCallGoll, row["no"], row["name"]);
-                            ixlaniaSpeech.Speak(sb4.ToString());
+                            rpkSpeech.Speak(sb4.ToString());
                         }
 
                         // 全員がゴールしているかチェック
@@ -1020,7 +1020,7 @@ namespace QuasaTo
                         }
                         if (flg)
                         {
-                            ixlaniaSpeech.Speak(raceConfig.RaceVoiceConfig.RaceCallAllGoll);
+                            rpkSpeech.Speak(raceConfig.RaceVoiceConfig.RaceCallAllGoll);
                         }
                     }
                 }
@@ -1130,7 +1130,7 @@ namespace QuasaTo
                         {
                             sb.AppendFormat(raceConfig.RaceVoiceConfig.RaceRsult2, ave);
                         }
-                        ixlaniaSpeech.Speak(sb.ToString());
+                        rpkSpeech.Speak(sb.ToString());
                     }
                 }
             }

@@ -1,9 +1,13 @@
 // Stand-in for System.Speech, which Mono does not ship. It holds just the members the program calls.
-// There is no speech engine here: the one voice it lists is this console, and each phrase spoken is
-// printed on one line with the voice and rate it would be spoken with.
+// There is no speech engine here: the one voice it lists is this console. Phrases are spoken one
+// after another: each is printed on one line with the voice and rate it would be spoken with, then
+// takes 30 ms a character (the time speaking would take) unless it is cancelled.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace System.Speech.Synthesis
 {
@@ -37,13 +41,39 @@ namespace System.Speech.Synthesis
         internal string Text { get; private set; }
     }
 
+    public class SpeakCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        internal SpeakCompletedEventArgs(bool cancelled, object userState)
+            : base(null, cancelled, userState)
+        {
+        }
+    }
+
     public class SpeechSynthesizer : IDisposable
     {
         private static readonly VoiceInfo console = new VoiceInfo("Console");
         private VoiceInfo voice = console;
+        private readonly object speakLock = new object();
+        private Task speaking = Task.FromResult(0);
+        private CancellationTokenSource cancel = new CancellationTokenSource();
+
+        public event EventHandler<SpeakCompletedEventArgs> SpeakCompleted;
+
+        private int rate;
 
         /// <summary>Speaking rate, -10 to 10.</summary>
-        public int Rate { get; set; }
+        public int Rate
+        {
+            get { return rate; }
+            set
+            {
+                if (value < -10 || value > 10)
+                {
+                    throw new ArgumentOutOfRangeException("value");
+                }
+                rate = value;
+            }
+        }
 
         public void SetOutputToDefaultAudioDevice()
         {
@@ -65,12 +95,35 @@ namespace System.Speech.Synthesis
 
         public Prompt SpeakAsync(string textToSpeak)
         {
-            Console.WriteLine("Speech [{0}, rate {1}]: {2}", voice.Name, Rate, textToSpeak);
-            return new Prompt(textToSpeak);
+            Prompt prompt = new Prompt(textToSpeak);
+            string line = string.Format("Speech [{0}, rate {1}]: {2}", voice.Name, Rate, textToSpeak);
+            lock (speakLock)
+            {
+                CancellationToken token = cancel.Token;
+                speaking = speaking.ContinueWith(previous =>
+                {
+                    if (!token.IsCancellationRequested)
+                    {
+                        Console.WriteLine(line);
+                        token.WaitHandle.WaitOne(30 * textToSpeak.Length);
+                    }
+                    EventHandler<SpeakCompletedEventArgs> completed = SpeakCompleted;
+                    if (completed != null)
+                    {
+                        completed(this, new SpeakCompletedEventArgs(token.IsCancellationRequested, prompt));
+                    }
+                });
+            }
+            return prompt;
         }
 
         public void SpeakAsyncCancelAll()
         {
+            lock (speakLock)
+            {
+                cancel.Cancel();
+                cancel = new CancellationTokenSource();
+            }
         }
 
         public void Dispose()
