@@ -1,0 +1,100 @@
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Xunit;
+
+namespace QuasaTo.Tests
+{
+    /// <summary>The settings dialog: what SetRaceConfig shows, UpdateRaceConfig writes back.</summary>
+    [Collection("user files")]
+    public class FrmConfigTests
+    {
+        private static string Xml(RaceConfig config)
+        {
+            StringWriter writer = new StringWriter();
+            new XmlSerializer(typeof(RaceConfig)).Serialize(writer, config);
+            return writer.ToString();
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void SettingsComeBackUnchanged()
+        {
+            // Values the dialog can show as they are: named ports, the installed voice, KLM900
+            // power and interval inside the dialog's ranges.
+            RaceConfig config = new RaceConfig();
+            RaceConfig.setArcConfig(config.ArcConfig1);
+            RaceConfig.setArcConfig(config.ArcConfig2);
+            config.Klm900Config.ComPort = "OFF";
+            config.Klm900Config.Power = 15;
+            config.Klm900Config.Interval = 9;
+            config.pn5180Config.ComPort = "OFF";
+            config.RaceVoiceConfig.VoiceName = "Console";
+            config.BbsConfig.BastLapSound2 = "best2.wav";
+            config.MonitorConfig.Image = "logo.png";
+            config.MaxLaptime = 30.5;
+            config.FreeRunSort = 2;
+            config.ArcConfig1.Type = 2;
+            config.ArcConfig1.ArcModeEntry[3].Enable = false;
+            config.ArcConfig2.AmbModeEntry[1].Name = "Blue";
+            config.BbsConfig.ClassCategory.Add("GT");
+            config.BbsConfig.LapSoundVol = -50;
+            string before = Xml(config);
+
+            using (FrmConfig form = new FrmConfig())
+            {
+                form.SetRaceConfig(config);
+                form.UpdateRaceConfig(config);
+            }
+
+            Assert.Equal(before, Xml(config));
+        }
+
+        [Fact]
+        public void AChangedSettingIsSaved()
+        {
+            RaceConfig config = new RaceConfig();
+            using (FrmConfig form = new FrmConfig())
+            {
+                form.SetRaceConfig(config);
+                Find<NumericUpDown>(form, "numMinTime").Value = 7.5m;
+                Find<TextBox>(form, "txtRacePassWav").Text = "pass.wav";
+                form.UpdateRaceConfig(config);
+            }
+            config.Save();
+
+            RaceConfig loaded = RaceConfig.load();
+
+            Assert.Equal(7.5, loaded.MinLaptime);
+            Assert.Equal("pass.wav", loaded.RaceVoiceConfig.PassSound);
+        }
+
+        [Fact]
+        public void TheArcGridShowsTheChosenModesEntries()
+        {
+            RaceConfig config = new RaceConfig();
+            RaceConfig.setArcConfig(config.ArcConfig1);
+            config.ArcConfig1.Type = 0;
+            using (FrmConfig form = new FrmConfig())
+            {
+                form.SetRaceConfig(config);
+                DataGridView grid = Find<DataGridView>(form, "dataGridViewArc1");
+                int arcRows = grid.Rows.Count;
+
+                Find<RadioButton>(form, "radARC1amb").Checked = true;
+                grid.Rows[0].Cells[3].Value = "Blue";
+                form.UpdateRaceConfig(config);
+
+                Assert.Equal(25, arcRows);
+                Assert.Equal(10, grid.Rows.Count);
+            }
+            Assert.Equal(1, config.ArcConfig1.Type);
+            Assert.Equal("Blue", config.ArcConfig1.AmbModeEntry[0].Name);
+            Assert.Equal("AM01", config.ArcConfig1.ArcModeEntry[0].Name);
+        }
+    }
+}
