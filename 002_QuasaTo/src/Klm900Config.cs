@@ -3,7 +3,8 @@ using System.Collections.Generic;
 namespace QuasaTo
 {
     /// <summary>
-    /// Settings of the KLM900 UHF reader. Gain and AmpGain are positions in the setting dialog's lists.
+    /// Settings of the KLM900 UHF reader. Gain and AmpGain are positions in the setting dialog's lists;
+    /// the defaults are the dialog's.
     /// </summary>
     public class Klm900Config
     {
@@ -52,8 +53,8 @@ namespace QuasaTo
         public CRFch RFch { get; set; } = new CRFch { Ch = 1 };
         public int Gain { get; set; }
         public int AmpGain { get; set; }
-        public int Rssi { get; set; }
-        public int Power { get; set; }
-        public int Interval { get; set; }
+        public int Rssi { get; set; } = 150;
+        public int Power { get; set; } = 20;
+        public int Interval { get; set; } = 7;
     }
 }
