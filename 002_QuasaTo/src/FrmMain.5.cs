@@ -17,6 +17,7 @@ namespace QuasaTo
 		/// </summary>
 		private delegate void onEntryDelegate(bool clearEntry);
 		private delegate void onStartDelegate();
+		private static readonly ILog _logger = LogManager.GetLogger(typeof(FrmMain));
 
 	}
 }
