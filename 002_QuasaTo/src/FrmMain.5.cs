@@ -7,6 +7,9 @@ using log4net.Config;
 
 using ZedGraph;
 
+// log4net reads its settings (a log file beside the program) from the program's .config file.
+[assembly: XmlConfigurator(Watch = true)]
+
 namespace QuasaTo
 {
 	public partial class FrmMain : Form
