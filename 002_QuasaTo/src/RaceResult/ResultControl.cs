@@ -341,6 +341,9 @@ namespace QuasaTo.RaceResult
                     // the designer's binding to RaceDataSet.
                     DataView dv = new DataView(this.raceRsultTable);
                     dv.Sort = "no";
+                    // The designer's DataMember "RaceTable" names no list of a DataView. Mono does
+                    // not drop it, and throws when the grid's binding manager is built.
+                    dataGridViewEx1.DataMember = "";
                     dataGridViewEx1.DataSource = dv;
                 }
             }
