@@ -57,6 +57,27 @@ namespace QuasaTo
             }
         }
 
+        /// <summary>
+        /// The RaceDataProp of every saved run, newest first (by Name, which starts with the time
+        /// of the first save).
+        /// </summary>
+        internal static List<RaceDataProp> GetRaceDataList()
+        {
+            List<RaceDataProp> list = new List<RaceDataProp>();
+            lock (lockObj)
+            {
+                if (Directory.Exists(Folder))
+                {
+                    foreach (string file in Directory.GetFiles(Folder, "*.json"))
+                    {
+                        list.Add(JObject.Parse(File.ReadAllText(file))["Prop"].ToObject<RaceDataProp>());
+                    }
+                }
+            }
+            list.Sort((x, y) => string.CompareOrdinal(y.Name, x.Name));
+            return list;
+        }
+
         private static string FileName(string name)
         {
             return Path.Combine(Folder, name + ".json");
