@@ -1,9 +1,10 @@
 // Stand-in for the FTDI D2XX driver's .NET wrapper (FTD2XX_NET) and the USB tag reader behind it,
 // which this machine doesn't have. It holds just the members ICTagThred calls. There is one device
 // when the environment variable QUASATO_FTDI names a file or FIFO, none otherwise. What the device
-// sends is read from that file (followed as it grows) or FIFO (reopened after each writer); bytes
-// that arrive while no handle is open are lost, as on a real port. The EEPROM user area starts
-// erased (0xFF) and keeps what is written to it for the life of the process.
+// sends is read from that file (what is appended after the device is first opened) or FIFO
+// (reopened after each writer); bytes that arrive while no handle is open are lost, as on a real
+// port. The EEPROM user area starts erased (0xFF) and keeps what is written to it for the life of
+// the process.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -61,7 +62,8 @@ namespace FTD2XX_NET
                 if (source != path)
                 {
                     source = path;
-                    Thread reader = new Thread(() => Follow(path));
+                    long start = File.Exists(path) ? new FileInfo(path).Length : 0;
+                    Thread reader = new Thread(() => Follow(path, start));
                     reader.IsBackground = true;
                     reader.Start();
                 }
@@ -146,7 +148,7 @@ namespace FTD2XX_NET
         /// Reads the device's source for as long as it is the configured one: a regular file is
         /// followed as it grows, a FIFO is opened again after each writer closes it.
         /// </summary>
-        private static void Follow(string path)
+        private static void Follow(string path, long start)
         {
             byte[] buffer = new byte[256];
             while (source == path)
@@ -156,9 +158,14 @@ namespace FTD2XX_NET
                     using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         bool regular = stream.CanSeek;
+                        if (regular)
+                        {
+                            stream.Seek(Math.Min(start, stream.Length), SeekOrigin.Begin);
+                        }
                         while (source == path)
                         {
                             int n = stream.Read(buffer, 0, buffer.Length);
+                            start += n;
                             if (n == 0)
                             {
                                 if (!regular)
