@@ -45,7 +45,7 @@ namespace QuasaTo.Tests
         {
             // Without the shim SerialPort can't open the emulator's pseudo-terminal.
             Assert.Contains("libptymodem.so", Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "");
-            Process emulator = Process.Start(new ProcessStartInfo("python3", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/arc_emulator.py"))
+            Process emulator = Process.Start(new ProcessStartInfo("python3", Path.Combine(Path.GetDirectoryName(typeof(ReaderTests).Assembly.Location), "../../../../../stubs/arc_emulator.py"))
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
@@ -55,6 +55,7 @@ namespace QuasaTo.Tests
             config.UseArc1 = true;
             config.ArcConfig1.Type = (int)ArcConfig.ArcType.ARC;
             config.ArcConfig1.ComPort = emulator.StandardOutput.ReadLine();
+            Assert.StartsWith("/dev/", config.ArcConfig1.ComPort);
             RaceConfig.setArcConfig(config.ArcConfig1);
             CommonData commonData = new CommonData();
             List<ICTagData> laps = new List<ICTagData>();
