@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
+using System.Xml;
 using Newtonsoft.Json.Linq;
 using Stubs;
 using Xunit;
@@ -86,6 +89,47 @@ namespace QuasaTo.Tests
                 // The unused rows are sent blank.
                 Assert.Equal("#2", BoardDecoder.DecodePacket(board.Receive(ref from)).TrimEnd());
             }
+        }
+
+        [Fact]
+        public void RemoteClientGetsTheFreeRunTable()
+        {
+            string device = Path.GetTempFileName();
+            RaceConfig config = new RaceConfig();
+            config.RemoteConfig.Enable = true;
+            FrmMain form = FrmMainTests.Open(device, config);
+            XmlDocument answer = new XmlDocument();
+            try
+            {
+                ((Button)form.Controls.Find("btnStart", true)[0]).PerformClick();
+                File.AppendAllText(device, "R1,0,1\n");
+                DataGridView grid = (DataGridView)form.Controls.Find("freeRunDataGridView", true)[0];
+                FrmMainTests.PumpUntil(() => grid.Rows.Count == 1);
+                File.AppendAllText(device, "R1,1234,1\n");
+                FrmMainTests.PumpUntil(() => 1.Equals(grid.Rows[0].Cells["lapDataGridViewTextBoxColumn1"].Value));
+
+                // The program's own server on its fixed port answers one request line.
+                using (TcpClient client = new TcpClient("127.0.0.1", 16402))
+                {
+                    client.ReceiveTimeout = 10000;
+                    NetworkStream stream = client.GetStream();
+                    byte[] request = System.Text.Encoding.UTF8.GetBytes("FreeLaplist\r\n");
+                    stream.Write(request, 0, request.Length);
+                    answer.Load(new StreamReader(stream));
+                }
+                ((Button)form.Controls.Find("btnStop", true)[0]).PerformClick();
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                File.Delete(device);
+            }
+
+            XmlElement entry = (XmlElement)answer.SelectSingleNode("/entrys/entry");
+            Assert.Equal("R1", entry.GetAttribute("tagid"));
+            Assert.Equal("1", entry.GetAttribute("lap"));
+            Assert.Equal("12.340", entry.GetAttribute("bast"));
         }
     }
 }
