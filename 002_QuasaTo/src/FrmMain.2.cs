@@ -1116,6 +1116,8 @@ namespace QuasaTo
                 this.commonData.MainMode = 1;
                 this.lblRaceTime.Text = "レース周回数";
 
+                this.timediff.Visible = true;
+                this.topdiff.Visible = true;
                 this.trainig10DataGrid5Lap.Visible = false;
                 this.trainig10DataGridYLap.Visible = false;
                 this.trainig10DataGridTagid.Visible = false;

@@ -206,7 +206,7 @@ namespace QuasaTo
 
         public DataRow AddData(TrainingEntryData entry, int type, ICTagData icTagData, bool stagger)
         {
-            return AddData(entry, type, icTagData, -1, 0, 0, stagger);
+            return AddData(entry, type, icTagData, -1, 0, 0, false, stagger);
         }
         public DataRow AddData(TrainingEntryData entry, int type, ICTagData icTagData, int lapCount , int dobonCount , int splashCount, bool overLap)
         {

@@ -575,18 +575,19 @@ namespace QuasaTo
                 }
             }
 
-            if (this.TimerEvent != null)
-            {
-                this.ownerFrom.Invoke(this.TimerEvent, this.mode, nokori);
-            }
             // Reads keep being accepted for 60 s after time-up. After that the mode becomes
-            // RaceEnd, which the timer switch does not handle, so the ticks go idle.
+            // RaceEnd, which the timer switch does not handle, so the ticks go idle after this
+            // last one reports it.
             if (nokori.TotalSeconds <= -60)
             {
                 lock (this.lockObj)
                 {
                     this.mode = ModeEnum.RaceEnd;
                 }
+            }
+            if (this.TimerEvent != null)
+            {
+                this.ownerFrom.Invoke(this.TimerEvent, this.mode, nokori);
             }
         }
         /// <summary>

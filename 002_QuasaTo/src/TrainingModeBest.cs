@@ -511,11 +511,6 @@ namespace QuasaTo
                 }
             }
 
-            if (TimerEvent != null)
-            {
-                ownerFrom.Invoke(new TimerDelegate(TimerEvent), new object[] { mode, spantm });
-            }
-
             // レース時間内から左右１分間は待つ
             if (spantm.TotalSeconds <= -60)
             {
@@ -523,6 +518,11 @@ namespace QuasaTo
                 {
                     mode = ModeEnum.RaceEnd;
                 }
+            }
+
+            if (TimerEvent != null)
+            {
+                ownerFrom.Invoke(new TimerDelegate(TimerEvent), new object[] { mode, spantm });
             }
         }
 

@@ -28,10 +28,10 @@ namespace QuasaTo.Tests
             }
         }
 
-        internal static FrmMain Open(string device)
+        internal static FrmMain Open(string device, RaceConfig config = null)
         {
             Environment.SetEnvironmentVariable("QUASATO_FTDI", device);
-            new RaceConfig().Save();
+            (config ?? new RaceConfig()).Save();
             FrmMain form = new FrmMain();
             form.Show();
             Application.DoEvents();

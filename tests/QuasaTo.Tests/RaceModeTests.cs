@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QuasaTo.Tests
+{
+    /// <summary>The four race modes run from the main window, with the USB reader stand-in.</summary>
+    [Collection("user files")]
+    public class RaceModeTests
+    {
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>A race of the given length (minutes, or laps in lap-count mode) after a one-second countdown.</summary>
+        private static RaceConfig ShortRace(int raceTime)
+        {
+            RaceConfig config = new RaceConfig();
+            config.RaceTime = raceTime;
+            config.RaceCountDown = 1;
+            config.StartRoundTime = 0;
+            return config;
+        }
+
+        /// <summary>
+        /// Runs a race: picks the mode, enters the cars, starts, waits out the countdown, then feeds each
+        /// round of passes (one per car, at most) once the last round has reached the window. Returns the
+        /// rows of the race grid, in its order, once they satisfy done.
+        /// </summary>
+        private static DataRow[] Race(RaceConfig config, int modeIndex, string modeField, string[] cars, string[] rounds, Func<DataRow[], bool> done)
+        {
+            string device = Path.GetTempFileName();
+            FrmMain form = FrmMainTests.Open(device, config);
+            try
+            {
+                Find<ComboBox>(form, "cmbMode").SelectedIndex = modeIndex;
+                // The entry dialog is modal; a car's first read there ends in the mode's SetEntryData,
+                // which is called here in its place.
+                object mode = typeof(FrmMain).GetField(modeField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                MethodInfo setEntry = typeof(TrainingBase).GetMethod("SetEntryData", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (int i = 0; i < cars.Length; i++)
+                {
+                    setEntry.Invoke(mode, new object[] { i + 1, new ICTagData { Id = cars[i], Name = cars[i] } });
+                }
+                Find<Button>(form, "btnStart").PerformClick();
+                Label status = Find<Label>(form, "lblStatus");
+                FrmMainTests.PumpUntil(() => status.Text == "計測中");
+                Assert.Equal("計測中", status.Text);
+
+                ListBox reads = Find<ListBox>(form, "listBox1");
+                int fed = 0;
+                foreach (string round in rounds)
+                {
+                    string[] passes = round.Split(' ');
+                    fed += passes.Length;
+                    File.AppendAllText(device, string.Concat(passes.Select(p => p + ",1\n")));
+                    int count = fed;
+                    FrmMainTests.PumpUntil(() => reads.Items.Count == count);
+                }
+                DataGridView grid = Find<DataGridView>(form, "traning10DataGridView");
+                FrmMainTests.PumpUntil(() => done(((DataTable)grid.DataSource).Select()));
+                return ((DataTable)grid.DataSource).Select();
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                File.Delete(device);
+            }
+        }
+
+        private static string[] Column(DataRow[] rows, string column)
+        {
+            return rows.Select(r => r[column].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void TimeRaceFinishesEachCarAtItsFirstPassAfterTheRaceTime()
+        {
+            // A one-minute race: passes carry hundredths of a second since the start.
+            DataRow[] rows = Race(ShortRace(1), 1, "trainingMode", new[] { "A", "B", "C" },
+                new[] { "A,500 B,600 C,700", "A,1700 C,2200", "A,6500 C,6700 B,7100" },
+                r => r.All(x => x["flg"].Equals(true)));
+
+            Assert.Equal(new[] { "A", "C", "B" }, Column(rows, "tagid"));
+            Assert.Equal(new[] { "3", "3", "2" }, Column(rows, "lap"));
+            // C is two seconds behind A at the same lap.
+            Assert.Equal("2.00", rows[1]["topdiff"]);
+        }
+
+        [Fact]
+        public void LapRaceFinishesEveryCarOnItsNextPassOnceTheLeaderHasTheLaps()
+        {
+            // Three laps; the first crossing counts as lap 1.
+            DataRow[] rows = Race(ShortRace(3), 3, "trainingMode2", new[] { "A", "B", "C" },
+                new[] { "A,500 B,600 C,700", "A,1700 B,1900", "A,2900 B,3200", "C,3700" },
+                r => r.All(x => x["flg"].Equals(true)));
+
+            Assert.Equal(new[] { "A", "B", "C" }, Column(rows, "tagid"));
+            Assert.Equal(new[] { "3", "3", "2" }, Column(rows, "lap"));
+        }
+
+        [Fact]
+        public void BestLapPracticeRanksByBestLap()
+        {
+            DataRow[] rows = Race(ShortRace(1), 4, "trainingModeBest", new[] { "A", "B", "C" },
+                new[] { "A,500 B,600 C,700", "A,1800 B,1750 C,1950", "A,3000 B,6200 C,6300" },
+                r => r.Count(x => x["flg"].Equals(true)) == 2);
+
+            Assert.Equal(new[] { "B", "A", "C" }, Column(rows, "tagid"));
+            Assert.Equal(new[] { "11.5", "12", "12.5" }, Column(rows, "bast"));
+            Assert.Equal(13.0, rows[1]["bast2"]);
+            // Only B and C passed after the minute.
+            Assert.Equal(new[] { "True", "", "True" }, Column(rows, "flg"));
+        }
+
+        [Fact]
+        public void StaggeredStartTimesEachCarFromItsOwnFirstPass()
+        {
+            // A starts at 1.00 s, B at 2.00 s, C at 3.00 s; A's third pass is its own 60.50 s, C's 59.00 s.
+            DataRow[] rows = Race(ShortRace(1), 5, "trainingModeStager", new[] { "A", "B", "C" },
+                new[] { "A,100 B,200 C,300", "A,1300 B,1500 C,1800", "A,6150 B,2800 C,6200" },
+                r => r.Any(x => x["flg"].Equals(true)) && r.All(x => x["topdiff"] != DBNull.Value));
+
+            Assert.Equal(new[] { "B", "C", "A" }, Column(rows, "tagid"));
+            // The start pass is no lap, and no lap here is over-long.
+            Assert.Equal(new[] { "2", "2", "2" }, Column(rows, "lap"));
+            Assert.Equal(new[] { "0", "0", "0" }, Column(rows, "lap4"));
+            Assert.Equal(new[] { "", "", "True" }, Column(rows, "flg"));
+            // C's own 59.00 s against B's 26.00 s at lap 2.
+            Assert.Equal("33.00", rows[1]["topdiff"]);
+        }
+
+        [Fact]
+        public void RaceTableKeepsTheThreeBestLapsAndAveragesAfterTheFirstPass()
+        {
+            RaceTableDAO dao = new RaceTableDAO(RaceTables.Create());
+            dao.SetData(10, 1, new ICTagData { Id = "A" });
+            dao.LapClear();
+            TrainingEntryData entry = new TrainingEntryData();
+            Assert.Null(dao.AddData(entry, 10, new ICTagData { Id = "X", Time = 100, LapTime = -1 }));
+
+            DataRow row = dao.AddData(entry, 10, new ICTagData { Id = "A", Time = 100, LapTime = -1 });
+            Assert.Equal(1, row["lap"]);
+            Assert.Equal(DBNull.Value, row["bast"]);
+            foreach (double lap in new[] { 12.5, 11, 12, 10 })
+            {
+                dao.AddData(entry, 10, new ICTagData { Id = "A", LapTime = lap });
+            }
+
+            Assert.Equal(5, row["lap"]);
+            Assert.Equal(new object[] { 10.0, 11.0, 12.0 }, new[] { row["bast"], row["bast2"], row["bast3"] });
+            Assert.Equal(45.5 / 4, row["ave"]);
+            dao.UpdateEntryData(10, "A", 1, false);
+            Assert.Equal(6, row["lap"]);
+            Assert.Equal(45.5 / 5, row["ave"]);
+        }
+
+        [Fact]
+        public void DobonLapsCountOnlyWhenEnabledAndASplashCountsTwice()
+        {
+            RaceConfig config = new RaceConfig();
+            List<RaceLapData> laps = new List<RaceLapData>
+            {
+                new RaceLapData { Time = 19.5 },
+                new RaceLapData { Time = 9, Dobon = true },
+                new RaceLapData { Time = 20, Splash = true },
+                new RaceLapData { Time = 21.2 },
+            };
+
+            Assert.Equal(4, RaceLapData.getLapCount(config, laps));
+            config.RaceVoiceConfig.DobonEnable = true;
+            Assert.Equal(5, RaceLapData.getLapCount(config, laps));
+            // Only a lap above MaxLaptime (20) is over-long.
+            Assert.Equal(1, RaceLapData.getOverLapCount(config, laps));
+        }
+    }
+}
