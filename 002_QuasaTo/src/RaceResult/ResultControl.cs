@@ -67,6 +67,15 @@ namespace QuasaTo.RaceResult
             this.initFlg = true;
 
             InitializeComponent();
+            // CellFormatting draws every cell in this control's font. The column styles carry the
+            // same font and the rows are made tall enough for it (font height + 9), so that the
+            // grid sizes rows and columns for that font also where it measures cells without
+            // CellFormatting and does not size bound rows itself (Mono).
+            foreach (DataGridViewColumn column in dataGridViewEx1.Columns)
+            {
+                column.DefaultCellStyle.Font = this.Font;
+            }
+            dataGridViewEx1.RowTemplate.Height = this.Font.Height + 9;
             // Overrides the designer value of 4. The grid itself stays empty until UpdateRaceData
             // is called from outside or by a control event.
             numericUpDown1.Value = enableRoundCount;
@@ -346,6 +355,9 @@ namespace QuasaTo.RaceResult
                     dataGridViewEx1.DataMember = "";
                     dataGridViewEx1.DataSource = dv;
                 }
+                // Widths are fitted to the headers and the new rows. Under Windows the columns'
+                // AutoSizeMode does this on its own; Mono sizes columns only when they are made.
+                dataGridViewEx1.AutoResizeColumns();
             }
             finally
             {
