@@ -263,6 +263,10 @@ namespace QuasaTo
                     freeHeaderFont = this.raceDataGridView.DefaultCellStyle.Font;
                     this.raceDataGridView.DefaultCellStyle.Font = new Font(freeHeaderFont.Name, (float)RaceFontSize);
                     this.raceDataGridView.RowsDefaultCellStyle.Font = new Font(freeHeaderFont.Name, (float)RaceFontSize);
+                    // New rows are made tall enough for the row font (font height + 9), as
+                    // AutoSizeRowsMode does where the grid sizes bound rows itself (not Mono).
+                    this.freeRunDataGridView.RowTemplate.Height = this.freeRunDataGridView.RowsDefaultCellStyle.Font.Height + 9;
+                    this.raceDataGridView.RowTemplate.Height = this.raceDataGridView.RowsDefaultCellStyle.Font.Height + 9;
 
                     int margin = raceConfig.MonitorConfig.Margin;
                     double FreeTitleFontSize = raceConfig.MonitorConfig.FreeTitleFontSize * ((double)this.Width / 800.0);
