@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace QuasaTo.Tests
@@ -54,12 +55,16 @@ namespace QuasaTo.Tests
 
     internal static class Wait
     {
-        /// <summary>Waits up to ten seconds for a condition that another thread makes true.</summary>
+        /// <summary>
+        /// Waits up to ten seconds for a condition that another thread makes true, running the
+        /// queued work of windows made on this thread meanwhile.
+        /// </summary>
         public static void Until(Func<bool> condition)
         {
             Stopwatch clock = Stopwatch.StartNew();
             while (!condition() && clock.ElapsedMilliseconds < 10000)
             {
+                Application.DoEvents();
                 Thread.Sleep(20);
             }
         }

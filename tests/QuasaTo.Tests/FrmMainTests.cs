@@ -17,17 +17,6 @@ namespace QuasaTo.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
-        /// <summary>Runs the window's queued work until the condition holds (ten seconds at most).</summary>
-        internal static void PumpUntil(Func<bool> condition)
-        {
-            Stopwatch clock = Stopwatch.StartNew();
-            while (!condition() && clock.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         internal static FrmMain Open(string device, RaceConfig config = null)
         {
             Environment.SetEnvironmentVariable("QUASATO_FTDI", device);
@@ -73,11 +62,11 @@ namespace QuasaTo.Tests
                 Find<Button>(form, "btnStart").PerformClick();
                 File.AppendAllText(device, "A1,0,1\nA2,0,1\nA3,0,1\nA4,0,1\n");
                 DataGridView grid = Find<DataGridView>(form, "freeRunDataGridView");
-                PumpUntil(() => grid.Rows.Count == 4);
+                Wait.Until(() => grid.Rows.Count == 4);
                 File.AppendAllText(device, "A1,1234,1\n");
-                PumpUntil(() => console.ToString().Contains("12.34"));
+                Wait.Until(() => console.ToString().Contains("12.34"));
                 File.AppendAllText(device, "A2,1501,1\nA3,1502,1\nA4,1503,1\n");
-                PumpUntil(() => console.ToString().Contains("15.01"));
+                Wait.Until(() => console.ToString().Contains("15.01"));
                 Find<Button>(form, "btnStop").PerformClick();
                 Thread.Sleep(1000);
             }

@@ -104,9 +104,9 @@ namespace QuasaTo.Tests
                 ((Button)form.Controls.Find("btnStart", true)[0]).PerformClick();
                 File.AppendAllText(device, "R1,0,1\n");
                 DataGridView grid = (DataGridView)form.Controls.Find("freeRunDataGridView", true)[0];
-                FrmMainTests.PumpUntil(() => grid.Rows.Count == 1);
+                Wait.Until(() => grid.Rows.Count == 1);
                 File.AppendAllText(device, "R1,1234,1\n");
-                FrmMainTests.PumpUntil(() => 1.Equals(grid.Rows[0].Cells["lapDataGridViewTextBoxColumn1"].Value));
+                Wait.Until(() => 1.Equals(grid.Rows[0].Cells["lapDataGridViewTextBoxColumn1"].Value));
 
                 // The program's own server on its fixed port answers one request line.
                 using (TcpClient client = new TcpClient("127.0.0.1", 16402))

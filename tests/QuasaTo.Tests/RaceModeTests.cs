@@ -50,7 +50,7 @@ namespace QuasaTo.Tests
                 }
                 Find<Button>(form, "btnStart").PerformClick();
                 Label status = Find<Label>(form, "lblStatus");
-                FrmMainTests.PumpUntil(() => status.Text == "計測中");
+                Wait.Until(() => status.Text == "計測中");
                 Assert.Equal("計測中", status.Text);
 
                 ListBox reads = Find<ListBox>(form, "listBox1");
@@ -61,10 +61,10 @@ namespace QuasaTo.Tests
                     fed += passes.Length;
                     File.AppendAllText(device, string.Concat(passes.Select(p => p + ",1\n")));
                     int count = fed;
-                    FrmMainTests.PumpUntil(() => reads.Items.Count == count);
+                    Wait.Until(() => reads.Items.Count == count);
                 }
                 DataGridView grid = Find<DataGridView>(form, "traning10DataGridView");
-                FrmMainTests.PumpUntil(() => done(((DataTable)grid.DataSource).Select()));
+                Wait.Until(() => done(((DataTable)grid.DataSource).Select()));
                 return ((DataTable)grid.DataSource).Select();
             }
             finally
