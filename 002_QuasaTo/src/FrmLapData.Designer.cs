@@ -200,16 +200,16 @@ namespace QuasaTo
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lblTagid;
         private System.Windows.Forms.Label label2;
-        internal System.Windows.Forms.TextBox txtCarName;
+        private System.Windows.Forms.TextBox txtCarName;
         private System.Windows.Forms.Label label3;
-        internal System.Windows.Forms.TextBox txtEntryId;
-        internal System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.TextBox txtEntryId;
+        private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewTextBoxColumn colLap;
         private System.Windows.Forms.DataGridViewTextBoxColumn colTime;
         private System.Windows.Forms.DataGridViewTextBoxColumn colHit;
         private System.Windows.Forms.DataGridViewTextBoxColumn colTimedate;
-        internal System.Windows.Forms.Button btnDelete;
-        internal System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnDelete;
+        private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }
 }

@@ -107,7 +107,7 @@ namespace QuasaTo
 
         #endregion
 
-        internal System.Windows.Forms.ListView lvRace;
+        private System.Windows.Forms.ListView lvRace;
         private System.Windows.Forms.ColumnHeader colRoundid;
         private System.Windows.Forms.ColumnHeader colMode;
         private System.Windows.Forms.ColumnHeader colTime;

@@ -119,9 +119,9 @@ namespace QuasaTo
         #endregion
 
         private System.Windows.Forms.Label label1;
-        internal System.Windows.Forms.ListBox lstRace;
+        private System.Windows.Forms.ListBox lstRace;
         private System.Windows.Forms.Label label2;
-        internal System.Windows.Forms.TextBox txtNewRaceName;
+        private System.Windows.Forms.TextBox txtNewRaceName;
         private System.Windows.Forms.Button btnNew;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;

@@ -70,7 +70,7 @@ namespace QuasaTo
         #endregion
 
         private System.Windows.Forms.Label label1;
-        internal System.Windows.Forms.ComboBox cmbTagid;
+        private System.Windows.Forms.ComboBox cmbTagid;
         private System.Windows.Forms.Button btnSend;
     }
 }

@@ -25,7 +25,7 @@ namespace QuasaTo
             stopwatch.Start();
         }
 
-        internal void btnSend_Click(object sender, EventArgs e)
+        private void btnSend_Click(object sender, EventArgs e)
         {
             string tagid = cmbTagid.Text.Trim();
             if (tagid.Length == 0)

@@ -52,21 +52,4 @@ namespace QuasaTo.Tests
             Assert.Equal(3.0, Assert.Single(shortLaps).LapTime);
         }
     }
-
-    internal static class Wait
-    {
-        /// <summary>
-        /// Waits up to ten seconds for a condition that another thread makes true, running the
-        /// queued work of windows made on this thread meanwhile.
-        /// </summary>
-        public static void Until(Func<bool> condition)
-        {
-            Stopwatch clock = Stopwatch.StartNew();
-            while (!condition() && clock.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-    }
 }

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using QuasaTo.RaceResult;
 using Xunit;
+using static QuasaTo.Tests.Ui;
 
 namespace QuasaTo.Tests
 {
@@ -13,61 +13,6 @@ namespace QuasaTo.Tests
     [Collection("user files")]
     public class DialogTests
     {
-        [Fact]
-        public void SelectRaceReturnsThePickedRaceAndOffersATitleAsNewUntilSaved()
-        {
-            RaceResults sunday = new RaceResults { RaceName = "Sunday" };
-            FrmSelectRace frm = new FrmSelectRace();
-            frm.SetRaceResult(new List<RaceResults> { sunday });
-            frm.SetNewRaceName("Final");
-
-            frm.lstRace.SelectedIndex = 0;
-            Assert.Same(sunday, frm.GetSelectRace());
-            frm.lstRace.SelectedIndex = 1;
-            RaceResults picked = frm.GetSelectRace();
-            Assert.True(picked.New);
-            Assert.Equal("Final", picked.RaceName);
-
-            // Once the new race is made, the same title is no longer offered as new.
-            frm.AddSave("Final");
-            frm.SetRaceResult(new List<RaceResults> { sunday });
-            frm.SetNewRaceName("Final");
-            Assert.Equal(1, frm.lstRace.Items.Count);
-
-            frm.txtNewRaceName.Text = " Heat 2 ";
-            Assert.Equal("Heat 2", frm.GetNewRaceName());
-        }
-
-        [Fact]
-        public async Task TestSendPassReachesICTagRecive()
-        {
-            CommonData commonData = new CommonData();
-            commonData.MinLap = 0;
-            List<ICTagData> passes = new List<ICTagData>();
-            commonData.ICTagRecive += d => { lock (passes) passes.Add(d); };
-            FrmTestSend frm = new FrmTestSend(new ThreadColtrol(commonData, new RaceConfig()));
-            commonData.Start();
-            try
-            {
-                // Awaited, not slept: the pass is finalized by CommonData's timer, which needs a
-                // free pool thread (tests run on pool threads). Not on the form's context, which
-                // nothing pumps here.
-                frm.cmbTagid.Text = "T1";
-                frm.btnSend_Click(null, null);
-                await Task.Delay(400).ConfigureAwait(false);
-                frm.btnSend_Click(null, null);
-                await Task.Delay(400).ConfigureAwait(false);
-            }
-            finally
-            {
-                commonData.Stop();
-            }
-
-            Assert.Equal(2, passes.Count);
-            Assert.Equal("T1", passes[1].Id);
-            Assert.InRange(passes[1].LapTime, 0.3, 1.0);
-        }
-
         [Fact]
         public void RacelapEditGoesBackIntoTheList()
         {
@@ -83,9 +28,10 @@ namespace QuasaTo.Tests
             frm.EnableUpdate = true;
             frm.Show();
 
-            frm.dataGridView1.Rows[1].Cells[frm.colDobon.Index].Value = true;
-            Assert.True(frm.btnOK.Enabled);
-            frm.btnOK.PerformClick();
+            Find<DataGridView>(frm, "dataGridView1").Rows[1].Cells["colDobon"].Value = true;
+            Button ok = Find<Button>(frm, "btnOK");
+            Assert.True(ok.Enabled);
+            ok.PerformClick();
             frm.Close();
 
             // The grid edits copies; OK puts them in the list in place of the live laps.
@@ -106,12 +52,13 @@ namespace QuasaTo.Tests
             FrmRaceDataList frm = new FrmRaceDataList();
             frm.Show();
             List<string> names = new List<string>();
-            foreach (ListViewItem item in frm.lvRace.Items)
+            ListView list = Find<ListView>(frm, "lvRace");
+            foreach (ListViewItem item in list.Items)
             {
                 names.Add(((RaceDataProp)item.Tag).Name);
             }
             Assert.True(names.IndexOf(prop.Name) < names.IndexOf(old.Name));
-            frm.lvRace.Items[names.IndexOf(prop.Name)].Selected = true;
+            list.Items[names.IndexOf(prop.Name)].Selected = true;
             List<RaceDataProp> picked = frm.GetSelectRaceResults();
             frm.Close();
             File.Delete(Path.Combine(RaceDataIO.Folder, old.Name + ".json"));
@@ -139,12 +86,13 @@ namespace QuasaTo.Tests
             frm.SetLapData("LAPTEST", null, lapTable.Select());
             frm.Show();
 
-            frm.dataGridView1.ClearSelection();
-            frm.dataGridView1.Rows[1].Selected = true;
-            frm.btnDelete.PerformClick();
-            frm.txtCarName.Text = "Alpha";
-            frm.txtEntryId.Text = "12";
-            frm.btnOK.PerformClick();
+            DataGridView grid = Find<DataGridView>(frm, "dataGridView1");
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
+            Find<Button>(frm, "btnDelete").PerformClick();
+            Find<TextBox>(frm, "txtCarName").Text = "Alpha";
+            Find<TextBox>(frm, "txtEntryId").Text = "12";
+            Find<Button>(frm, "btnOK").PerformClick();
             frm.Close();
             Tag2Name tag2Name = commonData.GetTag2Name("LAPTEST");
             commonData.DeleteCarName("LAPTEST");

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static QuasaTo.Tests.Ui;
 
 namespace QuasaTo.Tests
 {
@@ -11,11 +12,6 @@ namespace QuasaTo.Tests
     [Collection("user files")]
     public class EntryTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         /// <summary>Runs the calls on another thread, as the reader does, then lets the UI catch up.</summary>
         private static void OnReaderThread(ThreadStart calls)
         {

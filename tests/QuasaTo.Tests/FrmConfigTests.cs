@@ -2,6 +2,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
+using static QuasaTo.Tests.Ui;
 
 namespace QuasaTo.Tests
 {
@@ -14,11 +15,6 @@ namespace QuasaTo.Tests
             StringWriter writer = new StringWriter();
             new XmlSerializer(typeof(RaceConfig)).Serialize(writer, config);
             return writer.ToString();
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static QuasaTo.Tests.Ui;
 
 namespace QuasaTo.Tests
 {
@@ -12,11 +13,6 @@ namespace QuasaTo.Tests
     [Collection("user files")]
     public class FrmMainTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         internal static FrmMain Open(string device, RaceConfig config = null)
         {
             Environment.SetEnvironmentVariable("QUASATO_FTDI", device);

@@ -9,6 +9,7 @@ using System.Xml;
 using Newtonsoft.Json.Linq;
 using Stubs;
 using Xunit;
+using static QuasaTo.Tests.Ui;
 
 namespace QuasaTo.Tests
 {
@@ -101,9 +102,9 @@ namespace QuasaTo.Tests
             XmlDocument answer = new XmlDocument();
             try
             {
-                ((Button)form.Controls.Find("btnStart", true)[0]).PerformClick();
+                Find<Button>(form, "btnStart").PerformClick();
                 File.AppendAllText(device, "R1,0,1\n");
-                DataGridView grid = (DataGridView)form.Controls.Find("freeRunDataGridView", true)[0];
+                DataGridView grid = Find<DataGridView>(form, "freeRunDataGridView");
                 Wait.Until(() => grid.Rows.Count == 1);
                 File.AppendAllText(device, "R1,1234,1\n");
                 Wait.Until(() => 1.Equals(grid.Rows[0].Cells["lapDataGridViewTextBoxColumn1"].Value));
@@ -117,7 +118,7 @@ namespace QuasaTo.Tests
                     stream.Write(request, 0, request.Length);
                     answer.Load(new StreamReader(stream));
                 }
-                ((Button)form.Controls.Find("btnStop", true)[0]).PerformClick();
+                Find<Button>(form, "btnStop").PerformClick();
             }
             finally
             {

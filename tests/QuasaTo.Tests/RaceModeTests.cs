@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static QuasaTo.Tests.Ui;
 
 namespace QuasaTo.Tests
 {
@@ -13,11 +14,6 @@ namespace QuasaTo.Tests
     [Collection("user files")]
     public class RaceModeTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         /// <summary>A race of the given length (minutes, or laps in lap-count mode) after a one-second countdown.</summary>
         private static RaceConfig ShortRace(int raceTime)
         {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using QuasaTo.RaceResult;
 using Xunit;
+using static QuasaTo.Tests.Ui;
 
 namespace QuasaTo.Tests
 {
@@ -46,7 +47,7 @@ namespace QuasaTo.Tests
             try
             {
                 FrmRaceList raceList = new FrmRaceList();
-                ListBox races = (ListBox)raceList.Controls["lstRace"];
+                ListBox races = Find<ListBox>(raceList, "lstRace");
                 races.SelectedItem = races.Items.Cast<RaceResults>().Single(r => r.RaceID == raceid);
                 FrmRaceResult reopened = new FrmRaceResult(new RaceConfig());
                 reopened.addRace(Assert.Single(raceList.GetSelectRaceResults()));
