@@ -7,7 +7,8 @@ namespace QuasaTo
 {
     /// <summary>
     /// Asks which race the current results join: one of the races open in the result window, the
-    /// race named by the mode's title (listed as new until AddSave records it), or a name typed in.
+    /// race named by the mode's title (listed as new while no race has that name), or a name typed
+    /// in.
     /// OK returns the race picked, Yes the typed name.
     /// </summary>
     public partial class FrmSelectRace : Form
@@ -33,11 +34,18 @@ namespace QuasaTo
 
         /// <summary>
         /// Puts the name in the new-name box, and lists it as a new race unless a race of that
-        /// name has already been made (AddSave).
+        /// name is in the list or has already been made (AddSave).
         /// </summary>
         public void SetNewRaceName(string raceName)
         {
             txtNewRaceName.Text = raceName;
+            foreach (RaceResults raceResult in lstRace.Items)
+            {
+                if (raceResult.RaceName == raceName)
+                {
+                    return;
+                }
+            }
             if (!savedRaceNames.Contains(raceName))
             {
                 RaceResults newRace = new RaceResults();

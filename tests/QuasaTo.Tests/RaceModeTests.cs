@@ -15,7 +15,7 @@ namespace QuasaTo.Tests
     public class RaceModeTests
     {
         /// <summary>A race of the given length (minutes, or laps in lap-count mode) after a one-second countdown.</summary>
-        private static RaceConfig ShortRace(int raceTime)
+        internal static RaceConfig ShortRace(int raceTime)
         {
             RaceConfig config = new RaceConfig();
             config.RaceTime = raceTime;
@@ -27,9 +27,10 @@ namespace QuasaTo.Tests
         /// <summary>
         /// Runs a race: picks the mode, enters the cars, starts, waits out the countdown, then feeds each
         /// round of passes (one per car, at most) once the last round has reached the window. Returns the
-        /// rows of the race grid, in its order, once they satisfy done.
+        /// rows of the race grid, in its order, once they satisfy done, after then has acted on the
+        /// window.
         /// </summary>
-        private static DataRow[] Race(RaceConfig config, int modeIndex, string modeField, string[] cars, string[] rounds, Func<DataRow[], bool> done)
+        internal static DataRow[] Race(RaceConfig config, int modeIndex, string modeField, string[] cars, string[] rounds, Func<DataRow[], bool> done, Action<FrmMain> then = null)
         {
             string device = Path.GetTempFileName();
             FrmMain form = FrmMainTests.Open(device, config);
@@ -61,6 +62,7 @@ namespace QuasaTo.Tests
                 }
                 DataGridView grid = Find<DataGridView>(form, "traning10DataGridView");
                 Wait.Until(() => done(((DataTable)grid.DataSource).Select()));
+                then?.Invoke(form);
                 return ((DataTable)grid.DataSource).Select();
             }
             finally
