@@ -39,10 +39,14 @@ namespace QuasaTo
 
         private TimeSpan time;
 
+        /// <summary>
+        /// Kept to the nearest hundredth, as the grids show it: the modes hand over a lap of
+        /// hundredths cut to whole milliseconds (16.06 s as 16059 ms), which the boards cut again.
+        /// </summary>
         public TimeSpan Time
         {
             get { return time; }
-            set { time = value; }
+            set { time = new TimeSpan((value.Ticks + 50000) / 100000 * 100000); }
         }
 
         private bool timeflg;

@@ -350,8 +350,8 @@ namespace QuasaTo {
 					DateTime d = (DateTime)dataRow["time"];
 					TimeSpan timeSpan = DateTime.Now.Subtract(d);
 					// For about three seconds after a pass the board shows that lap's time, then
-					// switches to the driver's best. Times are sent in whole milliseconds, so
-					// 32.4567 s is sent as 32456 ms.
+					// switches to the driver's best. Times are handed over in whole milliseconds
+					// (32.4567 s as 32456 ms), which BBSDate rounds to the hundredth (32.46).
 					if (timeSpan.TotalSeconds > 3.0) {
 						if (dataRow["bast"] != DBNull.Value && dataRow["lap"] != null) {
 							double num = (double)dataRow["bast"];
