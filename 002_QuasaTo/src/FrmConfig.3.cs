@@ -911,8 +911,6 @@ namespace QuasaTo
                     rssis[0] = data.Hit;
                     rssis[1] = Math.Min(rssis[0], rssis[1]);
                     rssis[2] = Math.Max(rssis[0], rssis[2]);
-                    // The first sighting stores 0 here, so the count shown is one less than the
-                    // number of reads. Example: three reads display 2.
                     rssis[3]++;
                 }
                 else {
@@ -922,7 +920,7 @@ namespace QuasaTo
                     rssis[0] = data.Hit;
                     rssis[1] = data.Hit;
                     rssis[2] = data.Hit;
-                    rssis[3] = 0;
+                    rssis[3] = 1;
                     klmTagMap.Add(data.Id, rssis);
                 }
                 txtKLMTagid.Text = data.Id;

@@ -17,6 +17,7 @@ namespace QuasaTo
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
             this.cmbEntryClass = new System.Windows.Forms.ComboBox();
             this.lstEntry = new System.Windows.Forms.ListView();
@@ -25,6 +26,7 @@ namespace QuasaTo
             this.colTagid = new System.Windows.Forms.ColumnHeader();
             this.lblCount = new System.Windows.Forms.Label();
             this.btnClose = new System.Windows.Forms.Button();
+            this.timerClientEvent = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // label1
@@ -99,6 +101,10 @@ namespace QuasaTo
             this.btnClose.Text = "エントリー終了";
             this.btnClose.UseVisualStyleBackColor = true;
             // 
+            // timerClientEvent
+            // 
+            this.timerClientEvent.Tick += new System.EventHandler(this.timerClientEvent_Tick);
+            // 
             // FrmEntry
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
@@ -115,6 +121,7 @@ namespace QuasaTo
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "エントリー受付";
             this.Load += new System.EventHandler(this.FrmEntry_Load);
+            this.VisibleChanged += new System.EventHandler(this.FrmEntry_VisibleChanged);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -130,5 +137,6 @@ namespace QuasaTo
         private System.Windows.Forms.ColumnHeader colTagid;
         private System.Windows.Forms.Label lblCount;
         private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.Timer timerClientEvent;
     }
 }

@@ -147,5 +147,31 @@ namespace QuasaTo
         {
             showEntrys();
         }
+
+        /// <summary>
+        /// While the dialog is open it takes the remote clients' events: ok and cancel end it as
+        /// its buttons do, and keys are dropped, as the main window takes none meanwhile.
+        /// </summary>
+        private void FrmEntry_VisibleChanged(object sender, EventArgs e)
+        {
+            timerClientEvent.Enabled = Visible;
+        }
+
+        private void timerClientEvent_Tick(object sender, EventArgs e)
+        {
+            ClientEvent clientEvent = commonData.GetClientEvent();
+            if (clientEvent == null)
+            {
+                return;
+            }
+            if (clientEvent.OnOk)
+            {
+                DialogResult = DialogResult.OK;
+            }
+            else if (clientEvent.Oncalcel)
+            {
+                DialogResult = DialogResult.Cancel;
+            }
+        }
     }
 }

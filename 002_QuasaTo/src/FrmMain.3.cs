@@ -480,7 +480,7 @@ namespace QuasaTo
                 }
                 else if (col.Name.Equals("voice"))
                 {
-                    if (cmbMode.SelectedIndex == 0)
+                    if (cmbMode.SelectedIndex == 0 || cmbMode.SelectedIndex == 2)
                     {
                         DataGridViewRow row = freeRunDataGridView.Rows[e.RowIndex];
                         // The cell is assumed to hold a bool. A DBNull value throws and is only
@@ -927,6 +927,10 @@ namespace QuasaTo
             try
             {
                 System.Drawing.Printing.PrintDocument doc = new System.Drawing.Printing.PrintDocument();
+                // Under Mono, libgdiplus clips text drawn in a rectangle in points but places it in
+                // page units: the pages work in points, 0.72 to the hundredth of an inch (a transform,
+                // as libgdiplus ignores PageScale).
+                if (Type.GetType("Mono.Runtime") != null) doc.PrintPage += (s, pe) => { pe.Graphics.PageUnit = GraphicsUnit.Point; pe.Graphics.ScaleTransform(0.72f, 0.72f); };
                 if (cmbMode.SelectedIndex == 0)
                 {
                     doc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(freeMode.PrintPage);

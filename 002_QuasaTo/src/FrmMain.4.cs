@@ -51,8 +51,9 @@ namespace QuasaTo
 
         private void timer2_Tick(object sender, EventArgs e)
         {
-            // Client events are ignored while commonData is unset or MainMode is 10.
-            if (commonData != null && commonData.MainMode != 10)
+            // Client events are ignored while commonData is unset, and left to the entry dialog
+            // while MainStatus is 10.
+            if (commonData != null && commonData.MainStatus != 10)
             {
                 // クライアントメッセージ受信
                 if (!this.commonData.IsClientEvent)
@@ -352,6 +353,18 @@ namespace QuasaTo
                 this.toolStripTitle.Text = (String)item["name"];
             }
 
+        }
+
+        /// <summary>
+        /// A right-button press records the row as CellContextMenuStripNeeded does, which Mono's
+        /// grid never raises.
+        /// </summary>
+        private void traning10DataGridView_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                traning10DataGridView_CellContextMenuStripNeeded(sender, new DataGridViewCellContextMenuStripNeededEventArgs(e.ColumnIndex, e.RowIndex));
+            }
         }
 
         /// <summary>

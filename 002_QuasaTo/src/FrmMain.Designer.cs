@@ -1425,6 +1425,7 @@ namespace QuasaTo
             this.traning10DataGridView.TabIndex = 5;
             this.traning10DataGridView.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.traning10DataGridView_CellContextMenuStripNeeded);
             this.traning10DataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.traning10DataGridView_CellDoubleClick);
+            this.traning10DataGridView.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.traning10DataGridView_CellMouseDown);
             this.traning10DataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.raceDataGridView_CellFormatting);
             this.traning10DataGridView.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.traning10DataGridView_ColumnHeaderMouseClick);
             this.traning10DataGridView.Resize += new System.EventHandler(this.traning10DataGridView_Resize);

@@ -18,6 +18,7 @@ namespace QuasaTo
         public FrmRacelap(RaceConfig raceConfig)
         {
             InitializeComponent();
+            laps.ListChanged += laps_ListChanged;
         }
 
         public bool EnableUpdate
@@ -62,9 +63,15 @@ namespace QuasaTo
             btnOK.Enabled = true;
         }
 
-        private void dataGridView1_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
+        /// <summary>
+        /// A lap deleted in the grid leaves the bound list (Mono's grid raises no UserDeletedRow).
+        /// </summary>
+        private void laps_ListChanged(object sender, ListChangedEventArgs e)
         {
-            btnOK.Enabled = true;
+            if (e.ListChangedType == ListChangedType.ItemDeleted)
+            {
+                btnOK.Enabled = true;
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -6,12 +6,13 @@ namespace QuasaTo
 {
     /// <summary>
     /// Test window: sends a pass of the tag id typed or picked, as a reader would hand it over.
-    /// Time is in hundredths of a second since the window opened.
+    /// Time is in hundredths of a second on one clock for the program's run, so a window opened
+    /// again goes on from the last one's times.
     /// </summary>
     public partial class FrmTestSend : Form
     {
         private ThreadColtrol threadColtrol;
-        private Stopwatch stopwatch = new Stopwatch();
+        private static Stopwatch stopwatch = Stopwatch.StartNew();
 
         public FrmTestSend(ThreadColtrol threadColtrol)
         {
@@ -22,7 +23,6 @@ namespace QuasaTo
             {
                 cmbTagid.Items.Add(tag2Name.Tagid);
             }
-            stopwatch.Start();
         }
 
         private void btnSend_Click(object sender, EventArgs e)

@@ -42,9 +42,9 @@ namespace QuasaTo
 
             this.raceTableDao = new RaceTableDAO(racetable);
             this.timerflg = false;
-            // The timer starts at once with a 100 ms period. Its ticks do nothing until the mode
-            // leaves Non.
-            this.timer = new System.Threading.Timer(timer_Callback, null, 0, 100);
+            // The first tick comes after 100 ms, once the field holds the timer its ticks lock on,
+            // then every 100 ms. Its ticks do nothing until the mode leaves Non.
+            this.timer = new System.Threading.Timer(timer_Callback, null, 100, 100);
             this.rpkSpeech = RpkSpeech.getInstance();
 
             this.raceTableDao.Clear();

@@ -46,7 +46,7 @@ namespace QuasaTo
       this.raceTableDao = new RaceTableDAO(racetable);
       this.timerflg = false;
       //タイマースレッド生成
-      this.timer = new System.Threading.Timer(this.timer_Callback, null, 0, 100);
+      this.timer = new System.Threading.Timer(this.timer_Callback, null, 100, 100);
 
       //スピーチエンジン
       this.rpkSpeech = RpkSpeech.getInstance();

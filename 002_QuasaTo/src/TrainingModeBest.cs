@@ -24,7 +24,7 @@ namespace QuasaTo
             base.ownerFrom = ownerFrom;
             raceTableDao = new RaceTableDAO(racetable);
             timerflg = false;
-            timer = new System.Threading.Timer(timer_Callback, null, 0, 100);
+            timer = new System.Threading.Timer(timer_Callback, null, 100, 100);
             rpkSpeech = RpkSpeech.getInstance();
 
             raceTableDao.Clear();

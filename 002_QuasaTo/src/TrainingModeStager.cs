@@ -52,9 +52,9 @@ namespace QuasaTo
 
             raceTableDao = new RaceTableDAO(racetable);
             timerflg = false;
-            // The timer starts at once with a 100 ms period. Nothing happens until mode leaves
-            // Non.
-            timer = new System.Threading.Timer(this.timer_Callback, null, 0, 100);
+            // The first tick comes after 100 ms, once the field holds the timer its ticks lock on,
+            // then every 100 ms. Nothing happens until mode leaves Non.
+            timer = new System.Threading.Timer(this.timer_Callback, null, 100, 100);
 
             rpkSpeech = RpkSpeech.getInstance();
 

@@ -469,6 +469,10 @@ namespace QuasaTo
                         offset++;
                     }
                 }
+                // Widths are fitted to the rows and the row font. Under Windows the columns'
+                // AutoSizeMode does this on its own; Mono sizes columns only when they are made.
+                freeRunDataGridView.AutoResizeColumns();
+                raceDataGridView.AutoResizeColumns();
             }
             catch (Exception e)
             {

@@ -309,6 +309,10 @@ namespace QuasaTo.RaceResult
             try
             {
                 System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
+                // Under Mono, libgdiplus clips text drawn in a rectangle in points but places it in
+                // page units: the pages work in points, 0.72 to the hundredth of an inch (a transform,
+                // as libgdiplus ignores PageScale).
+                if (System.Type.GetType("Mono.Runtime") != null) pd.PrintPage += (s, pe) => { pe.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point; pe.Graphics.ScaleTransform(0.72f, 0.72f); };
 
                 pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintPage);
 

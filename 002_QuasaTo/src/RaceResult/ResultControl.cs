@@ -700,6 +700,7 @@ namespace QuasaTo.RaceResult
                     this.UpdateRaceData();
                     this.raceResults.save();
                 }
+                dlg.Dispose();
             }
         }
         private void dataGridViewEx1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
