@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -21,6 +24,30 @@ namespace QuasaTo.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>Three cars: C's best is 11.50, A's 12.00 and B's 12.50; B runs a third lap.</summary>
+        private static readonly string[] Standings = { "A,0 B,0 C,0", "A,1300 B,1250 C,1400", "A,2500 B,2600 C,2550", "B,3900" };
+
+        /// <summary>Feeds each round of passes (one per car) once the reads before it have reached the window.</summary>
+        private static void Feed(FrmMain form, string device, params string[] rounds)
+        {
+            ListBox reads = Find<ListBox>(form, "listBox1");
+            int fed = 0;
+            foreach (string round in rounds)
+            {
+                string[] passes = round.Split(' ');
+                fed += passes.Length;
+                File.AppendAllText(device, string.Concat(passes.Select(p => p + ",1\n")));
+                int count = fed;
+                Wait.Until(() => reads.Items.Count == count);
+            }
+        }
+
+        /// <summary>What the grid shows in the column, row by row.</summary>
+        private static string[] Shown(DataGridView grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].FormattedValue)).ToArray();
         }
 
         [Fact]
@@ -79,6 +106,107 @@ namespace QuasaTo.Tests
             Assert.Equal("15.01", spoken[1].Groups[1].Value.Trim());
             // Three laps were called together; the stop cut off the ones still waiting.
             Assert.True(spoken.Count < 4, console.ToString());
+        }
+
+        [Fact]
+        public void FreeRunAverageRanksByTheBestAverageOfThreeLapsInARow()
+        {
+            string device = Path.GetTempFileName();
+            FrmMain form = Open(device);
+            try
+            {
+                Find<ComboBox>(form, "cmbMode").SelectedIndex = 2;
+                Find<Button>(form, "btnStart").PerformClick();
+                // A laps 12, 11, 13, 10 and 14 s; B laps 9, 15, 15 and 15 s.
+                Feed(form, device, "A,0 B,0", "A,1200 B,900", "A,2300 B,2400", "A,3600 B,3900", "A,4600 B,5400", "A,6000");
+                DataGridView grid = Find<DataGridView>(form, "freeRunDataGridView");
+                Wait.Until(() => Shown(grid, "lapDataGridViewTextBoxColumn1").SequenceEqual(new[] { "5", "4" }));
+
+                Assert.Equal("平均ベスト", grid.Columns["bastDataGridViewTextBoxColumn1"].HeaderText);
+                Assert.Equal(new[] { "名無:A", "名無:B" }, Shown(grid, "freeRunColName"));
+                // A's best three in a row (11, 13, 10) beat B's (9, 15, 15), though B has the fastest lap.
+                Assert.Equal(new[] { "11.333", "13.000" }, Shown(grid, "bastDataGridViewTextBoxColumn1"));
+                // The next two columns hold the two fastest single laps.
+                Assert.Equal(new[] { "10.000", "9.000" }, Shown(grid, "bast2DataGridViewTextBoxColumn"));
+                Assert.Equal(new[] { "11.000", "15.000" }, Shown(grid, "bast3DataGridViewTextBoxColumn"));
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                File.Delete(device);
+            }
+        }
+
+        [Fact]
+        public void CsvSaveWritesTheGridRows()
+        {
+            string device = Path.GetTempFileName();
+            string csv = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            FrmMain form = Open(device);
+            try
+            {
+                Find<Button>(form, "btnStart").PerformClick();
+                Feed(form, device, Standings);
+                DataGridView grid = Find<DataGridView>(form, "freeRunDataGridView");
+                Wait.Until(() => Shown(grid, "lapDataGridViewTextBoxColumn1").SequenceEqual(new[] { "2", "2", "3" }));
+                // Mono draws the save dialog as its own form, with the file name box focused.
+                Type dialog = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+                Action<Form> answer = f =>
+                {
+                    f.ActiveControl.Text = csv;
+                    ((IButtonControl)f.AcceptButton).PerformClick();
+                };
+                typeof(Ui).GetMethod("WhenShown").MakeGenericMethod(dialog).Invoke(null, new object[] { answer });
+                Find<Button>(form, "button2").PerformClick();
+
+                string[] columns = { "no", "freeRunColName", "lapDataGridViewTextBoxColumn1", "bastDataGridViewTextBoxColumn1", "bast2DataGridViewTextBoxColumn", "bast3DataGridViewTextBoxColumn" };
+                string[] rows = grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => string.Format("{0},\"{1}\",{2},{3},{4},{5}", columns.Select(c => r.Cells[c].FormattedValue).ToArray()))
+                    .ToArray();
+                string[] lines = File.ReadAllLines(csv, Encoding.GetEncoding("shift_jis"));
+                Assert.Equal(3, rows.Length);
+                Assert.Equal("No,Name,Lap,Time1,Time2,Time3", lines[1]);
+                Assert.Equal(rows, lines.Skip(2));
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                File.Delete(device);
+                File.Delete(csv);
+            }
+        }
+
+        [Fact]
+        public void BoardOnTheFirstDisplayListsTheFreeRunStandings()
+        {
+            RaceConfig config = new RaceConfig();
+            // The settings list 非表示, 自動, ディスプレイ1, ...: 自動 waits for a second screen, while
+            // ディスプレイ1 opens the board at once on the first, as a window.
+            config.MonitorConfig.MonitorNo = 2;
+            string device = Path.GetTempFileName();
+            FrmMain form = Open(device, config);
+            try
+            {
+                Wait.Until(() => Application.OpenForms.OfType<frmBBS>().Any());
+                frmBBS board = Application.OpenForms.OfType<frmBBS>().Single();
+                Find<Button>(form, "btnStart").PerformClick();
+                Feed(form, device, Standings);
+                DataGridView grid = Find<DataGridView>(board, "freeRunDataGridView");
+                Wait.Until(() => Shown(grid, "lap").SequenceEqual(new[] { "2", "2", "3" }));
+
+                Assert.Equal(new[] { "名無:C", "名無:A", "名無:B" }, Shown(grid, "colName"));
+                Assert.Equal(new[] { "2", "2", "3" }, Shown(grid, "lap"));
+                Assert.Equal(new[] { "11.500", "12.000", "12.500" }, Shown(grid, "colBest1"));
+                Assert.Equal(new[] { "14.000", "13.000", "13.000" }, Shown(grid, "colBest2"));
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                File.Delete(device);
+            }
         }
     }
 }
