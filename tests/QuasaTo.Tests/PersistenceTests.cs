@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Windows.Forms;
 using QuasaTo.RaceResult;
 using Xunit;
 
@@ -40,28 +39,6 @@ namespace QuasaTo.Tests
             Assert.Equal("Blue Falcon", name.Carname);
             Assert.Equal("07", name.EntryId);
             Assert.Contains("GT", new CommonData().GetEntryClass());
-        }
-
-        [Fact]
-        public void RaceResultsSurviveSaveAndLoad()
-        {
-            RaceResults race = new RaceResults();
-            race.RaceName = "Sunday";
-            race.addRaceReslut(RaceModeEnum.BestTime, "round-1", new List<RaceResultData>
-            {
-                new RaceResultData { Tagid = "A", Carname = "Alpha", Laps = 11, Time = TimeSpan.FromSeconds(300) },
-                new RaceResultData { Tagid = "B", Carname = "Bravo", Laps = 10, Time = TimeSpan.FromSeconds(299) },
-            });
-
-            RaceResults loaded = RaceResults.Load(Application.LocalUserAppDataPath + "\\racedata\\" + race.RaceID);
-            race.delete();
-
-            Assert.Equal("Sunday", loaded.RaceName);
-            Assert.Equal(new[] { "round-1" }, loaded.RaceHistorys);
-            List<RaceResultData> alpha = loaded.RaceResultDataByTagid["A"];
-            Assert.Equal(2, alpha.Count);
-            Assert.Equal(11, alpha[1].Laps);
-            Assert.Equal("Bravo", loaded.RaceResultDataByTagid["B"][1].Carname);
         }
 
         [Fact]

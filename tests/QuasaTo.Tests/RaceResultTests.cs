@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using QuasaTo.RaceResult;
 using Xunit;
@@ -23,6 +24,14 @@ namespace QuasaTo.Tests
             return new List<RaceResultData> { Result("B", 11, 305, 9.8), Result("C", 10, 299, 9.5), Result("A", 10, 300, 9.1), Result("D", 0, 0, 99) };
         }
 
+        /// <summary>A race of that id with Round1, saved as adding a round saves it.</summary>
+        private static RaceResults Saved(string raceid)
+        {
+            RaceResults race = new RaceResults { RaceID = raceid, RaceName = raceid };
+            race.addRaceReslut(RaceModeEnum.BestTime, "round-1", Round1());
+            return race;
+        }
+
         private static string[] Rows(ResultControl control)
         {
             return control.GetDataRow().Select(r => string.Join("|", r.ItemArray)).ToArray();
@@ -36,28 +45,139 @@ namespace QuasaTo.Tests
         }
 
         [Fact]
-        public void ACopiedRaceIsListedAndOpensAgain()
+        public void ResultCopyMakesANewRaceThatIsSavedAndOpensAgain()
         {
-            // As the main window's resultCopy does: a new race tab, then the finished heat added to
-            // it (through the tab's control, as the window's AddRaceData does, which would show a
-            // message box on an error instead of failing).
-            FrmRaceResult window = new FrmRaceResult(new RaceConfig());
-            string raceid = window.NewRace("Sunday");
-            window.GetResultControl()[0].AddRaceData("round-1", Round1());
+            string raceid = null;
+            string[] copied = null;
+            object[] offered = null;
             try
             {
-                FrmRaceList raceList = new FrmRaceList();
-                ListBox races = Find<ListBox>(raceList, "lstRace");
-                races.SelectedItem = races.Items.Cast<RaceResults>().Single(r => r.RaceID == raceid);
-                FrmRaceResult reopened = new FrmRaceResult(new RaceConfig());
-                reopened.addRace(Assert.Single(raceList.GetSelectRaceResults()));
+                RaceModeTests.Race(RaceModeTests.ShortRace(1), 1, "trainingMode", new[] { "A", "B", "C" },
+                    new[] { "A,500 B,600 C,700", "A,1700 C,2200", "A,6500 C,6700 B,7100" },
+                    r => r.All(x => x["flg"].Equals(true)),
+                    then: form =>
+                    {
+                        // The race's title, which the entry dialog takes from an entry list; the
+                        // helper goes round that dialog, so the title is set here.
+                        ((TrainingBase)typeof(FrmMain).GetField("trainingMode", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).RaceTitle = "Sunday";
+                        Find<Button>(form, "btnStop").PerformClick();
+                        Button copy = Find<Button>(form, "btnResultCopy");
+                        WhenShown<FrmSelectRace>(dialog =>
+                        {
+                            Find<TextBox>(dialog, "txtNewRaceName").Text = "Sunday";
+                            Find<Button>(dialog, "btnNew").PerformClick();
+                        });
+                        copy.PerformClick();
 
-                Assert.Equal("Sunday", reopened.GetRaceResults()[0].RaceName);
-                Assert.Equal(Rows(window.GetResultControl()[0]), Rows(reopened.GetResultControl()[0]));
+                        FrmRaceResult results = Application.OpenForms.OfType<FrmRaceResult>().Single(f => f.Visible);
+                        RaceResults race = Assert.Single(results.GetRaceResults());
+                        raceid = race.RaceID;
+                        Assert.Equal("Sunday", race.RaceName);
+                        ResultControl control = results.GetResultControl()[0];
+                        Assert.Equal(new[] { "A:3", "C:3", "B:2" }, control.GetDataRow().Select(x => x["tagid"] + ":" + x["resultLap"]));
+                        copied = Rows(control);
+
+                        // Copied again, the race just made is offered, and its name no longer as new.
+                        WhenShown<FrmSelectRace>(dialog =>
+                        {
+                            offered = Find<ListBox>(dialog, "lstRace").Items.Cast<object>().ToArray();
+                            Find<Button>(dialog, "btnCancel").PerformClick();
+                        });
+                        copy.PerformClick();
+                        Assert.Equal(raceid, ((RaceResults)Assert.Single(offered)).RaceID);
+                    });
+
+                // Opened again, as the results window's 読込 does.
+                using (FrmRaceResult reopened = new FrmRaceResult(new RaceConfig()))
+                {
+                    reopened.Show();
+                    WhenShown<FrmRaceList>(list =>
+                    {
+                        ListBox races = Find<ListBox>(list, "lstRace");
+                        races.SelectedItem = races.Items.Cast<RaceResults>().FirstOrDefault(r => r.RaceID == raceid);
+                        Find<Button>(list, "btnOK").PerformClick();
+                    });
+                    Find<Button>(reopened, "btnLoad").PerformClick();
+
+                    Assert.Equal("Sunday", Assert.Single(reopened.GetRaceResults()).RaceName);
+                    Assert.Equal(copied, Rows(reopened.GetResultControl()[0]));
+                }
             }
             finally
             {
-                window.GetRaceResults()[0].delete();
+                new RaceResults { RaceID = raceid }.delete();
+            }
+        }
+
+        [Fact]
+        public void ClosingARaceTabKeepsOrDeletesItsFileAsTicked()
+        {
+            RaceResults kept = Saved("race-kept.xrdb");
+            RaceResults deleted = Saved("race-deleted.xrdb");
+            using (FrmRaceResult window = new FrmRaceResult(new RaceConfig()))
+            {
+                try
+                {
+                    window.Show();
+                    window.addRace(kept);
+                    window.addRace(deleted);
+                    TabControl tabs = Find<TabControl>(window, "tabControl1");
+                    foreach (RaceResults race in new[] { kept, deleted })
+                    {
+                        tabs.SelectedTab = tabs.TabPages[race.RaceID];
+                        WhenShown<FrmDeleteRaceTab>(dialog =>
+                        {
+                            Find<CheckBox>(dialog, "chkFileDelete").Checked = race == deleted;
+                            Find<Button>(dialog, "btnOK").PerformClick();
+                        });
+                        // レース削除
+                        Find<Button>(window, "btnPrint").PerformClick();
+                    }
+
+                    Assert.Empty(window.GetRaceResults());
+                    string[] saved = RaceResults.GetRaceResultList().Select(r => r.RaceID).ToArray();
+                    Assert.Contains(kept.RaceID, saved);
+                    Assert.DoesNotContain(deleted.RaceID, saved);
+                }
+                finally
+                {
+                    kept.delete();
+                    deleted.delete();
+                }
+            }
+        }
+
+        [Fact]
+        public void AnEditedRoundReordersTheStandingsAndIsSaved()
+        {
+            RaceResults race = Saved("race-edited.xrdb");
+            using (FrmRaceResult window = new FrmRaceResult(new RaceConfig()))
+            {
+                try
+                {
+                    window.Show();
+                    window.addRace(race);
+                    DataGridView grid = Find<DataGridView>(window, "dataGridViewEx1");
+                    DataGridViewCell cell = grid.Rows.Cast<DataGridViewRow>().Single(r => "C".Equals(r.Cells["entryNameDataGridViewTextBoxColumn"].Value)).Cells["entryNameDataGridViewTextBoxColumn"];
+                    grid.CurrentCell = cell;
+                    // C's 10 laps become 12, ahead of B's 11.
+                    WhenShown<FrmEditResult>(dialog =>
+                    {
+                        Find<DataGridView>(dialog, "dataGridView1").Rows[0].Cells["laps"].Value = 12;
+                        Find<Button>(dialog, "btnOK").PerformClick();
+                    });
+                    // A double-click on the row, raised as the grid raises it.
+                    typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(cell.ColumnIndex, cell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+
+                    Assert.Equal(new[] { "C:12", "B:11", "A:10", "D:0" }, window.GetResultControl()[0].GetDataRow().Select(r => r["entryName"] + ":" + r["resultLap"]));
+                    RaceResults loaded = RaceResults.GetRaceResultList().Single(r => r.RaceID == race.RaceID);
+                    Assert.Equal(12, loaded.RaceResultDataByTagid["C"][1].Laps);
+                }
+                finally
+                {
+                    race.delete();
+                }
             }
         }
 
