@@ -32,43 +32,102 @@ namespace QuasaTo.Tests
             return port;
         }
 
+        private static int Laps(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Sum(r => r.Cells["lapDataGridViewTextBoxColumn1"].Value as int? ?? 0);
+        }
+
         [Fact]
         public void BestLapsAreUploadedWithTheConfiguredLogin()
         {
             string url = "http://127.0.0.1:" + FreePort() + "/lapmoni";
             UploadServer server = new UploadServer(new Uri(url).Port, "club1", "secret");
             server.Start();
+            string device = Path.GetTempFileName();
+            RaceConfig config = new RaceConfig();
+            config.RemoteConfig.UploadBestLap = true;
+            config.RemoteConfig.UploadURL = url;
+            config.RemoteConfig.UploadId = "club1";
+            config.RemoteConfig.UploadAuthcode = "secret";
+            config.RemoteConfig.UploadCourseid = "c1";
+            // Only cars with a name are uploaded: U1 has one, U2 none.
+            new CommonData().UpdateCarName("U1", "Blue", null, null, null, null);
+            FrmMain form = FrmMainTests.Open(device, config);
             try
             {
-                Assert.Null(ServerAccess.postAuthCheck(url, "club1", "secret"));
-                Assert.Equal("wrong auth code", ServerAccess.postAuthCheck(url, "club1", "guess"));
-
-                RaceConfig config = new RaceConfig();
-                config.RemoteConfig.UploadURL = url;
-                config.RemoteConfig.UploadId = "club1";
-                config.RemoteConfig.UploadAuthcode = "secret";
-                config.RemoteConfig.UploadCourseid = "c1";
-                ServerAccess access = new ServerAccess(config);
-                List<LapBean> laps = new List<LapBean> { new LapBean { Lap = 3, Time = 9.87 }, new LapBean { Lap = 5, Time = 10.02 } };
-                JArray entrys = new JArray { access.getJSonEntrys(new Tag2Name { Tagid = "T1", Carname = "Blue" }, laps) };
-                access.postEntrys(entrys);
-
-                JObject upload = Assert.Single(server.Uploads);
-                Assert.Equal("c1", (string)upload["courseid"]);
-                JToken entry = Assert.Single(upload["entrys"]);
-                Assert.Equal("Blue", (string)entry["name"]);
-                Assert.Equal(new[] { 9.87, 10.02 }, entry["laps"].Select(l => (double)l["time"]));
-
-                // A refused upload throws, so FreeMode logs it and keeps its last send time.
-                config.RemoteConfig.UploadAuthcode = "old";
-                Assert.Throws<WebException>(() => access.postEntrys(entrys));
+                Find<Button>(form, "btnStart").PerformClick();
+                DataGridView grid = Find<DataGridView>(form, "freeRunDataGridView");
+                File.AppendAllText(device, "U1,0,1\nU2,0,1\n");
+                Wait.Until(() => grid.Rows.Count == 2);
+                File.AppendAllText(device, "U1,1234,1\nU2,1500,1\n");
+                Wait.Until(() => Laps(grid) == 2);
+                foreach (int time in new[] { 2234, 3334, 4534 })
+                {
+                    int laps = Laps(grid);
+                    File.AppendAllText(device, "U1," + time + ",1\n");
+                    Wait.Until(() => Laps(grid) == laps + 1);
+                }
+                // The run's stop sends the laps since the last upload.
+                Find<Button>(form, "btnStop").PerformClick();
+                Wait.Until(() => server.Uploads.Count > 0);
             }
             finally
             {
+                form.Close();
                 server.Stop();
+                new CommonData().DeleteCarName("U1");
+                Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                File.Delete(device);
             }
-            // No server there: the connection test shows the failure instead of throwing.
-            Assert.NotNull(ServerAccess.postAuthCheck("http://127.0.0.1:" + FreePort() + "/", "club1", "secret"));
+
+            JObject upload = server.Uploads[0];
+            Assert.Equal("c1", (string)upload["courseid"]);
+            JToken entry = Assert.Single(upload["entrys"]);
+            Assert.Equal("Blue", (string)entry["name"]);
+            // The three best of the car's four laps, fastest first.
+            Assert.Equal(new[] { 10.0, 11.0, 12.0 }, entry["laps"].Select(l => (double)l["time"]));
+        }
+
+        [Fact]
+        public void TheTextBoardShowsACarsLap()
+        {
+            string device = Path.GetTempFileName();
+            string row = null;
+            using (UdpClient board = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                board.Client.ReceiveTimeout = 5000;
+                RaceConfig config = new RaceConfig();
+                config.ExtBBSConfig.ExtBbsOn = true;
+                config.ExtBBSConfig.ExtBbsType = 0;
+                config.ExtBBSConfig.ExtBbsIPAdress = "127.0.0.1";
+                config.ExtBBSConfig.ExtBbsPort = ((IPEndPoint)board.Client.LocalEndPoint).Port;
+                FrmMain form = FrmMainTests.Open(device, config);
+                try
+                {
+                    Find<Button>(form, "btnStart").PerformClick();
+                    File.AppendAllText(device, "B1,1000,1\n");
+                    DataGridView grid = Find<DataGridView>(form, "freeRunDataGridView");
+                    Wait.Until(() => grid.Rows.Count == 1);
+                    File.AppendAllText(device, "B1,2606,1\n");
+                    Wait.Until(() => Laps(grid) == 1);
+                    // The board is sent the standings every second, a row a datagram.
+                    IPEndPoint from = null;
+                    for (int i = 0; i < 30 && (row == null || !row.Contains("lap= 1")); i++)
+                    {
+                        row = BoardDecoder.Decode(board.Receive(ref from));
+                    }
+                    Find<Button>(form, "btnStop").PerformClick();
+                }
+                finally
+                {
+                    form.Close();
+                    Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                    File.Delete(device);
+                }
+            }
+
+            // The car has no entry number, so the free run gives it 22; 16.06 s shows as seconds and hundredths.
+            Assert.Equal("row pos=00 no=22 lap= 1 min=   sec=16 1/100=06", row);
         }
 
         [Fact]

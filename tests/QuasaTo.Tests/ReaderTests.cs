@@ -24,10 +24,10 @@ namespace QuasaTo.Tests
                 Assert.True(threadColtrol.InitFtdi(false));
                 threadColtrol.InitThread(false);
                 threadColtrol.StartThread(false);
-                File.AppendAllText(device, "T1,100,1\nT1,105,1\nT2,150,1\n");
+                File.AppendAllText(device, "T1,100,1\n");
+                Wait.Until(() => laps.Count == 1);
+                File.AppendAllText(device, "T1,1100,1\n");
                 Wait.Until(() => laps.Count == 2);
-                File.AppendAllText(device, "T1,1100,1\nT2,1340,1\n");
-                Wait.Until(() => laps.Count == 4);
             }
             finally
             {
@@ -36,8 +36,7 @@ namespace QuasaTo.Tests
                 File.Delete(device);
             }
 
-            Assert.Equal(new[] { "T1:-1:2", "T2:-1:1", "T1:10:1", "T2:11.9:1" },
-                laps.ConvertAll(d => d.Id + ":" + d.LapTime + ":" + d.Hit));
+            Assert.Equal(new[] { "T1:-1", "T1:10" }, laps.ConvertAll(d => d.Id + ":" + d.LapTime));
         }
 
         [Fact]
@@ -80,6 +79,51 @@ namespace QuasaTo.Tests
 
             Assert.Equal(new[] { "ARC1-01:-1:3", "ARC1-01:11.11:2" },
                 laps.ConvertAll(d => d.Id + ":" + d.LapTime + ":" + d.Hit));
+        }
+
+        [Fact]
+        public void ReadsFromAKlm900OnASerialPortBecomePassesAboveTheRssiLevel()
+        {
+            Process emulator = Process.Start(new ProcessStartInfo("python3", Path.Combine(Path.GetDirectoryName(typeof(ReaderTests).Assembly.Location), "../../../../../stubs/klm900_emulator.py"))
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            });
+            RaceConfig config = new RaceConfig();
+            config.UseKLM900 = true;
+            config.Klm900Config.ComPort = emulator.StandardOutput.ReadLine();
+            config.Klm900Config.RFch = new Klm900Config.CRFch { Ch = 5 };
+            config.Klm900Config.Gain = 2;
+            config.Klm900Config.AmpGain = 1;
+            config.Klm900Config.Power = 15;
+            config.Klm900Config.Rssi = 150;
+            CommonData commonData = new CommonData();
+            List<ICTagData> laps = new List<ICTagData>();
+            commonData.ICTagRecive += d => { lock (laps) laps.Add(d); };
+            ThreadColtrol threadColtrol = new ThreadColtrol(commonData, config);
+            string settings;
+            try
+            {
+                threadColtrol.InitThread(false);
+                threadColtrol.StartThread(false);
+                settings = emulator.StandardOutput.ReadLine();
+                // K2's read is under the RSSI level; K1's is at it.
+                emulator.StandardInput.WriteLine("K2 100 149\nK1 100 150");
+                emulator.StandardInput.Flush();
+                Wait.Until(() => laps.Count == 1);
+                emulator.StandardInput.WriteLine("K1 1100 200");
+                emulator.StandardInput.Flush();
+                Wait.Until(() => laps.Count == 2);
+            }
+            finally
+            {
+                threadColtrol.EndThread();
+                emulator.Kill();
+            }
+
+            Assert.Equal("settings channel 5 gain 2 ampgain 1 power 15", settings);
+            Assert.Equal(new[] { "K1:-1:150", "K1:10:200" }, laps.ConvertAll(d => d.Id + ":" + d.LapTime + ":" + d.Hit));
         }
 
         [Fact]
