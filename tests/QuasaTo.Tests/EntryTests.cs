@@ -53,7 +53,7 @@ namespace QuasaTo.Tests
         }
 
         [Fact]
-        public void CarListEditsAndDeletesAreSavedToCarNames()
+        public void CarListEditsAndDeletesReachTheCarNames()
         {
             CommonData commonData = new CommonData();
             commonData.UpdateCarName("E00501", "Old name", null, null, null, null);
@@ -73,10 +73,9 @@ namespace QuasaTo.Tests
                 form.Close();
             }
 
-            CommonData restarted = new CommonData();
-            Assert.Equal("Red Comet", restarted.GetTag2Name("E00501").Carname);
-            Assert.Equal("12", restarted.GetTag2Name("E00501").EntryId);
-            Assert.Null(restarted.GetTag2Name("E00502"));
+            Assert.Equal("Red Comet", commonData.GetTag2Name("E00501").Carname);
+            Assert.Equal("12", commonData.GetTag2Name("E00501").EntryId);
+            Assert.Null(commonData.GetTag2Name("E00502"));
         }
 
         [Fact]

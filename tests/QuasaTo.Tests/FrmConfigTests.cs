@@ -51,22 +51,49 @@ namespace QuasaTo.Tests
         }
 
         [Fact]
-        public void AChangedSettingIsSaved()
+        public void ASettingChangedFromTheMainWindowIsSaved()
         {
-            RaceConfig config = new RaceConfig();
-            using (FrmConfig form = new FrmConfig())
+            FrmMain form = FrmMainTests.Open(null);
+            try
             {
-                form.SetRaceConfig(config);
-                Find<NumericUpDown>(form, "numMinTime").Value = 7.5m;
-                Find<TextBox>(form, "txtRacePassWav").Text = "pass.wav";
-                form.UpdateRaceConfig(config);
+                WhenShown<FrmConfig>(dialog =>
+                {
+                    Find<NumericUpDown>(dialog, "numMinTime").Value = 7.5m;
+                    Find<TextBox>(dialog, "txtRacePassWav").Text = "pass.wav";
+                    Find<Button>(dialog, "btnOK").PerformClick();
+                });
+                Find<Button>(form, "btnRaceConfig").PerformClick();
             }
-            config.Save();
+            finally
+            {
+                form.Close();
+            }
 
             RaceConfig loaded = RaceConfig.load();
 
             Assert.Equal(7.5, loaded.MinLaptime);
             Assert.Equal("pass.wav", loaded.RaceVoiceConfig.PassSound);
+            // The lists the settings start with are not added to again on load.
+            Assert.Equal(25, loaded.ArcConfig1.ArcModeEntry.Count);
+        }
+
+        [Fact]
+        public void TheKlm900TestCountsEveryReadOfATag()
+        {
+            using (FrmConfig form = new FrmConfig())
+            {
+                form.SetRaceConfig(new RaceConfig());
+                form.Show();
+                // As the KLM900 reader hands its reads to the open dialog.
+                foreach (int rssi in new[] { 180, 150, 210 })
+                {
+                    form.SendICTagData(new ICTagData { Id = "K1", Hit = rssi });
+                }
+
+                Assert.Equal("3", Find<TextBox>(form, "txtKLMCount").Text);
+                Assert.Equal("150", Find<TextBox>(form, "txtKLMTagRssiMin").Text);
+                Assert.Equal("210", Find<TextBox>(form, "txtKLMTagRssiMax").Text);
+            }
         }
 
         [Fact]

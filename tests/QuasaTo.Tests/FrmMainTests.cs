@@ -129,6 +129,10 @@ namespace QuasaTo.Tests
                 // The next two columns hold the two fastest single laps.
                 Assert.Equal(new[] { "10.000", "9.000" }, Shown(grid, "bast2DataGridViewTextBoxColumn"));
                 Assert.Equal(new[] { "11.000", "15.000" }, Shown(grid, "bast3DataGridViewTextBoxColumn"));
+                // A row's 音声 box turns the car's calls off.
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["voice"].Index, 0) });
+                Assert.Equal(false, grid.Rows[0].Cells["voice"].Value);
             }
             finally
             {
@@ -185,6 +189,8 @@ namespace QuasaTo.Tests
             // The settings list 非表示, 自動, ディスプレイ1, ...: 自動 waits for a second screen, while
             // ディスプレイ1 opens the board at once on the first, as a window.
             config.MonitorConfig.MonitorNo = 2;
+            // A row font larger than the one the columns were made for.
+            config.MonitorConfig.FreeRowFontSize = 40;
             string device = Path.GetTempFileName();
             FrmMain form = Open(device, config);
             try
@@ -200,6 +206,11 @@ namespace QuasaTo.Tests
                 Assert.Equal(new[] { "2", "2", "3" }, Shown(grid, "lap"));
                 Assert.Equal(new[] { "11.500", "12.000", "12.500" }, Shown(grid, "colBest1"));
                 Assert.Equal(new[] { "14.000", "13.000", "13.000" }, Shown(grid, "colBest2"));
+                // The columns are refitted to the board's row font, so no lap is cut off.
+                DataGridViewColumn best = grid.Columns["colBest1"];
+                Func<bool> fits = () => TextRenderer.MeasureText("12.500", grid.RowsDefaultCellStyle.Font).Width <= best.Width;
+                Wait.Until(fits);
+                Assert.True(fits());
             }
             finally
             {

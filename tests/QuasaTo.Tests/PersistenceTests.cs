@@ -11,25 +11,6 @@ namespace QuasaTo.Tests
     public class PersistenceTests
     {
         [Fact]
-        public void RaceConfigSurvivesSaveAndLoad()
-        {
-            RaceConfig config = new RaceConfig();
-            config.MinLaptime = 7;
-            config.Klm900Config.ComPort = "/dev/ttyUSB1";
-            config.Klm900Config.RFch = Klm900Config.RFChs[4];
-            config.pn5180Config.ComPort = "/dev/ttyUSB2";
-            config.Save();
-
-            RaceConfig loaded = RaceConfig.load();
-
-            Assert.Equal(7, loaded.MinLaptime);
-            Assert.Equal("/dev/ttyUSB1", loaded.Klm900Config.ComPort);
-            Assert.Equal(Klm900Config.RFChs[4], loaded.Klm900Config.RFch);
-            Assert.Equal("/dev/ttyUSB2", loaded.pn5180Config.ComPort);
-            Assert.Equal(25, loaded.ArcConfig1.ArcModeEntry.Count);
-        }
-
-        [Fact]
         public void CarNamesSurviveARestart()
         {
             new CommonData().UpdateCarName("E004A1", "Blue Falcon", "07", "u1", null, "GT");

@@ -161,8 +161,10 @@ namespace QuasaTo.Tests
                     DataGridViewCell cell = grid.Rows.Cast<DataGridViewRow>().Single(r => "C".Equals(r.Cells["entryNameDataGridViewTextBoxColumn"].Value)).Cells["entryNameDataGridViewTextBoxColumn"];
                     grid.CurrentCell = cell;
                     // C's 10 laps become 12, ahead of B's 11.
+                    FrmEditResult edit = null;
                     WhenShown<FrmEditResult>(dialog =>
                     {
+                        edit = dialog;
                         Find<DataGridView>(dialog, "dataGridView1").Rows[0].Cells["laps"].Value = 12;
                         Find<Button>(dialog, "btnOK").PerformClick();
                     });
@@ -173,6 +175,8 @@ namespace QuasaTo.Tests
                     Assert.Equal(new[] { "C:12", "B:11", "A:10", "D:0" }, window.GetResultControl()[0].GetDataRow().Select(r => r["entryName"] + ":" + r["resultLap"]));
                     RaceResults loaded = RaceResults.GetRaceResultList().Single(r => r.RaceID == race.RaceID);
                     Assert.Equal(12, loaded.RaceResultDataByTagid["C"][1].Laps);
+                    // Disposed once closed: Mono's finalizer would lay out the left-over form and die.
+                    Assert.True(edit.IsDisposed);
                 }
                 finally
                 {
