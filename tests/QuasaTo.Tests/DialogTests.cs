@@ -14,32 +14,6 @@ namespace QuasaTo.Tests
     public class DialogTests
     {
         [Fact]
-        public void RacelapEditGoesBackIntoTheList()
-        {
-            List<RaceLapData> laps = new List<RaceLapData>
-            {
-                new RaceLapData { Lap = 1, Time = 10.5 },
-                new RaceLapData { Lap = 2, Time = 11.0 },
-            };
-            RaceLapData second = laps[1];
-            FrmRacelap frm = new FrmRacelap(new RaceConfig());
-            frm.SetData(new RaceData { Tagid = "A", Carname = "Alpha", Laps = 2 });
-            frm.SetLapData(laps);
-            frm.EnableUpdate = true;
-            frm.Show();
-
-            Find<DataGridView>(frm, "dataGridView1").Rows[1].Cells["colDobon"].Value = true;
-            Button ok = Find<Button>(frm, "btnOK");
-            Assert.True(ok.Enabled);
-            ok.PerformClick();
-            frm.Close();
-
-            // The grid edits copies; OK puts them in the list in place of the live laps.
-            Assert.True(laps[1].Dobon);
-            Assert.False(second.Dobon);
-        }
-
-        [Fact]
         public void RaceDataListListsASavedRunNewestFirstAndReturnsIt()
         {
             RaceTableDAO dao = new RaceTableDAO(RaceTables.Create());

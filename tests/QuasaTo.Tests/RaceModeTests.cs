@@ -78,30 +78,102 @@ namespace QuasaTo.Tests
             return rows.Select(r => r[column].ToString()).ToArray();
         }
 
+        /// <summary>Raises a user's mouse or key action on a grid through its protected On… method.</summary>
+        private static void Raise(DataGridView grid, string method, EventArgs e)
+        {
+            typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(grid, new object[] { e });
+        }
+
         [Fact]
         public void TimeRaceFinishesEachCarAtItsFirstPassAfterTheRaceTime()
         {
             // A one-minute race: passes carry hundredths of a second since the start.
+            string remaining = null;
             DataRow[] rows = Race(ShortRace(1), 1, "trainingMode", new[] { "A", "B", "C" },
                 new[] { "A,500 B,600 C,700", "A,1700 C,2200", "A,6500 C,6700 B,7100" },
-                r => r.All(x => x["flg"].Equals(true)));
+                r => r.All(x => x["flg"].Equals(true)),
+                form =>
+                {
+                    // Three minutes on: a minute after the time is up the race ends.
+                    object mode = typeof(FrmMain).GetField("trainingMode", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    FieldInfo start = typeof(TrainingBase).GetField("startTime", BindingFlags.Instance | BindingFlags.NonPublic);
+                    start.SetValue(mode, (DateTime)start.GetValue(mode) - TimeSpan.FromMinutes(3));
+                    TextBox left = Find<TextBox>(form, "textBox1");
+                    Wait.Until(() => left.Text == "GOAL");
+                    remaining = left.Text;
+                });
 
             Assert.Equal(new[] { "A", "C", "B" }, Column(rows, "tagid"));
             Assert.Equal(new[] { "3", "3", "2" }, Column(rows, "lap"));
             // C is two seconds behind A at the same lap.
             Assert.Equal("2.00", rows[1]["topdiff"]);
+            Assert.Equal("GOAL", remaining);
+        }
+
+        [Fact]
+        public void RaceLapsAreEditedFromTheRaceGridOnceTimingStops()
+        {
+            string title = null;
+            DataRow[] rows = Race(ShortRace(1), 1, "trainingMode", new[] { "A", "B", "C" },
+                new[] { "A,500 B,600 C,700", "A,1700 C,2200", "A,6500 C,6700 B,7100" },
+                r => r.All(x => x["flg"].Equals(true)),
+                form =>
+                {
+                    Find<Button>(form, "btnStop").PerformClick();
+                    Wait.Until(() => Find<Label>(form, "lblStatus").Text == "計測停止");
+                    DataGridView grid = Find<DataGridView>(form, "traning10DataGridView");
+                    Func<string, int> row = tag => grid.Rows.Cast<DataGridViewRow>().First(r => tag.Equals(((DataRowView)r.DataBoundItem)["tagid"])).Index;
+
+                    // A's laps: delete the first with the Delete key, then 更新.
+                    WhenShown<FrmRacelap>(f =>
+                    {
+                        DataGridView laps = Find<DataGridView>(f, "dataGridView1");
+                        laps.CurrentCell = laps.Rows[0].Cells["colLap"];
+                        Raise(laps, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                        Find<Button>(f, "btnOK").PerformClick();
+                        // 更新 left disabled leaves the dialog open.
+                        if (f.DialogResult != DialogResult.OK)
+                        {
+                            f.Close();
+                        }
+                    });
+                    Raise(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, row("A")));
+
+                    // B gets a lap from the right-button menu.
+                    int b = row("B");
+                    Raise(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(1, b, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+                    grid.ContextMenuStrip.Items.Find("lap1Inc", true)[0].PerformClick();
+                    title = grid.ContextMenuStrip.Items.Find("toolStripTitle", true)[0].Text;
+                });
+
+            // A had 3 laps and B 2.
+            Assert.Equal(new[] { "2", "3", "3" }, rows.OrderBy(r => r["tagid"]).Select(r => r["lap"].ToString()));
+            Assert.Equal("B", title);
         }
 
         [Fact]
         public void LapRaceFinishesEveryCarOnItsNextPassOnceTheLeaderHasTheLaps()
         {
             // Three laps; the first crossing counts as lap 1.
+            bool[] gaps = null;
             DataRow[] rows = Race(ShortRace(3), 3, "trainingMode2", new[] { "A", "B", "C" },
                 new[] { "A,500 B,600 C,700", "A,1700 B,1900", "A,2900 B,3200", "C,3700" },
-                r => r.All(x => x["flg"].Equals(true)));
+                r => r.All(x => x["flg"].Equals(true)),
+                form =>
+                {
+                    // Best-lap practice hides the gap columns; back in the lap race they show again.
+                    Find<Button>(form, "btnStop").PerformClick();
+                    ComboBox mode = Find<ComboBox>(form, "cmbMode");
+                    mode.SelectedIndex = 4;
+                    mode.SelectedIndex = 3;
+                    DataGridViewColumnCollection columns = Find<DataGridView>(form, "traning10DataGridView").Columns;
+                    gaps = new[] { columns["timediff"].Visible, columns["topdiff"].Visible };
+                });
 
             Assert.Equal(new[] { "A", "B", "C" }, Column(rows, "tagid"));
             Assert.Equal(new[] { "3", "3", "2" }, Column(rows, "lap"));
+            Assert.Equal(new[] { true, true }, gaps);
         }
 
         [Fact]
