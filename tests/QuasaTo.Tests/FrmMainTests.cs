@@ -208,5 +208,43 @@ namespace QuasaTo.Tests
                 File.Delete(device);
             }
         }
+
+        [Fact]
+        public void TestSenderPassesBecomeLapsAlsoFromAReopenedWindow()
+        {
+            RaceConfig config = new RaceConfig();
+            config.MinLaptime = 1;
+            string device = Path.GetTempFileName();
+            FrmMain form = Open(device, config);
+            try
+            {
+                Find<Button>(form, "btnStart").PerformClick();
+                DataGridView grid = Find<DataGridView>(form, "freeRunDataGridView");
+                Action<FrmTestSend> sendT1 = sender =>
+                {
+                    Find<ComboBox>(sender, "cmbTagid").Text = "T1";
+                    Find<Button>(sender, "btnSend").PerformClick();
+                    sender.Close();
+                };
+                WhenShown(sendT1);
+                Find<Button>(form, "btnTestAdd").PerformClick();
+                Wait.Until(() => grid.Rows.Count == 1);
+                Thread.Sleep(1500);
+                // A window opened again goes on from the first one's times.
+                WhenShown(sendT1);
+                Find<Button>(form, "btnTestAdd").PerformClick();
+                Wait.Until(() => 1.Equals(grid.Rows[0].Cells["lapDataGridViewTextBoxColumn1"].Value));
+
+                Assert.Equal(1, grid.Rows[0].Cells["lapDataGridViewTextBoxColumn1"].Value);
+                double lap = Convert.ToDouble(grid.Rows[0].Cells["bastDataGridViewTextBoxColumn1"].Value);
+                Assert.InRange(lap, 1.5, 2.5);
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                File.Delete(device);
+            }
+        }
     }
 }

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Newtonsoft.Json.Linq;
@@ -30,6 +32,21 @@ namespace QuasaTo.Tests
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             return port;
+        }
+
+        /// <summary>The program's own server on its fixed port answers one request line a connection.</summary>
+        private static XmlDocument Ask(string request)
+        {
+            XmlDocument answer = new XmlDocument();
+            using (TcpClient client = new TcpClient("127.0.0.1", 16402))
+            {
+                client.ReceiveTimeout = 10000;
+                NetworkStream stream = client.GetStream();
+                byte[] line = System.Text.Encoding.UTF8.GetBytes(request + "\r\n");
+                stream.Write(line, 0, line.Length);
+                answer.Load(new StreamReader(stream));
+            }
+            return answer;
         }
 
         private static int Laps(DataGridView grid)
@@ -158,7 +175,7 @@ namespace QuasaTo.Tests
             RaceConfig config = new RaceConfig();
             config.RemoteConfig.Enable = true;
             FrmMain form = FrmMainTests.Open(device, config);
-            XmlDocument answer = new XmlDocument();
+            XmlDocument answer;
             try
             {
                 Find<Button>(form, "btnStart").PerformClick();
@@ -168,15 +185,7 @@ namespace QuasaTo.Tests
                 File.AppendAllText(device, "R1,1234,1\n");
                 Wait.Until(() => 1.Equals(grid.Rows[0].Cells["lapDataGridViewTextBoxColumn1"].Value));
 
-                // The program's own server on its fixed port answers one request line.
-                using (TcpClient client = new TcpClient("127.0.0.1", 16402))
-                {
-                    client.ReceiveTimeout = 10000;
-                    NetworkStream stream = client.GetStream();
-                    byte[] request = System.Text.Encoding.UTF8.GetBytes("FreeLaplist\r\n");
-                    stream.Write(request, 0, request.Length);
-                    answer.Load(new StreamReader(stream));
-                }
+                answer = Ask("FreeLaplist");
                 Find<Button>(form, "btnStop").PerformClick();
             }
             finally
@@ -190,6 +199,53 @@ namespace QuasaTo.Tests
             Assert.Equal("R1", entry.GetAttribute("tagid"));
             Assert.Equal("1", entry.GetAttribute("lap"));
             Assert.Equal("12.340", entry.GetAttribute("bast"));
+        }
+
+        [Fact]
+        public void RemoteOkEndsTheEntryARemoteF7Opened()
+        {
+            string device = Path.GetTempFileName();
+            RaceConfig config = new RaceConfig();
+            config.RemoteConfig.Enable = true;
+            FrmMain form = FrmMainTests.Open(device, config);
+            DialogResult? ended = null;
+            try
+            {
+                Find<ComboBox>(form, "cmbMode").SelectedIndex = 1;
+                WhenShown<FrmEntry>(entry =>
+                {
+                    File.AppendAllText(device, "E1,100,1\n");
+                    Wait.Until(() => Find<ListView>(entry, "lstEntry").Items.Count == 1);
+                    // The start key is dropped while the entry is open; ok ends it as its button does.
+                    Ask("keyCmd?key=f4");
+                    Ask("keyCmd?key=ok");
+                    Wait.Until(() => entry.DialogResult != DialogResult.None);
+                    ended = entry.DialogResult;
+                    if (ended == DialogResult.None)
+                    {
+                        // The ok was not taken: end the entry, so the test goes on to fail.
+                        entry.Close();
+                    }
+                });
+                Ask("keyCmd?key=f7");
+                Wait.Until(() => ended != null);
+                // A start key still queued would be taken within a few ticks of the main window's timer.
+                Thread.Sleep(500);
+                Application.DoEvents();
+
+                Assert.Equal(DialogResult.OK, ended);
+                Assert.DoesNotContain(Application.OpenForms.OfType<FrmEntry>(), f => f.Visible);
+                DataTable race = (DataTable)Find<DataGridView>(form, "traning10DataGridView").DataSource;
+                Assert.Equal(new[] { "E1" }, race.Select().Select(r => r["tagid"]));
+                Assert.True(Find<Button>(form, "btnStart").Enabled);
+                Assert.NotEqual("計測中", Find<Label>(form, "lblStatus").Text);
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                File.Delete(device);
+            }
         }
     }
 }
