@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -68,8 +67,7 @@ namespace QuasaTo.Tests
                 row.Cells["colEntryid"].Value = "12";
                 // The row's 削除 button.
                 DataGridViewRow gone = grid.Rows.Cast<DataGridViewRow>().First(r => "E00502".Equals(r.Cells["colTagid"].Value));
-                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["colDelete"].Index, gone.Index) });
+                Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns["colDelete"].Index, gone.Index));
                 form.Close();
             }
 

@@ -130,8 +130,7 @@ namespace QuasaTo.Tests
                 Assert.Equal(new[] { "10.000", "9.000" }, Shown(grid, "bast2DataGridViewTextBoxColumn"));
                 Assert.Equal(new[] { "11.000", "15.000" }, Shown(grid, "bast3DataGridViewTextBoxColumn"));
                 // A row's 音声 box turns the car's calls off.
-                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["voice"].Index, 0) });
+                Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.Columns["voice"].Index, 0));
                 Assert.Equal(false, grid.Rows[0].Cells["voice"].Value);
             }
             finally

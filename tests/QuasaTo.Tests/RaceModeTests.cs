@@ -78,13 +78,6 @@ namespace QuasaTo.Tests
             return rows.Select(r => r[column].ToString()).ToArray();
         }
 
-        /// <summary>Raises a user's mouse or key action on a grid through its protected On… method.</summary>
-        private static void Raise(DataGridView grid, string method, EventArgs e)
-        {
-            typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
-                .Invoke(grid, new object[] { e });
-        }
-
         [Fact]
         public void TimeRaceFinishesEachCarAtItsFirstPassAfterTheRaceTime()
         {

@@ -169,8 +169,7 @@ namespace QuasaTo.Tests
                         Find<Button>(dialog, "btnOK").PerformClick();
                     });
                     // A double-click on the row, raised as the grid raises it.
-                    typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(cell.ColumnIndex, cell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+                    Raise(grid, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(cell.ColumnIndex, cell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
 
                     Assert.Equal(new[] { "C:12", "B:11", "A:10", "D:0" }, window.GetResultControl()[0].GetDataRow().Select(r => r["entryName"] + ":" + r["resultLap"]));
                     RaceResults loaded = RaceResults.GetRaceResultList().Single(r => r.RaceID == race.RaceID);

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
@@ -13,6 +14,13 @@ namespace QuasaTo.Tests
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Raises a user's mouse or key action on a grid through its protected On… method.</summary>
+        public static void Raise(DataGridView grid, string method, EventArgs e)
+        {
+            typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(grid, new object[] { e });
         }
 
         /// <summary>
