@@ -406,6 +406,10 @@ namespace QuasaTo
                             }
                         }
                     }
+                    // Widths are fitted to the rows and the row font, here and for the race grid.
+                    // Under Windows the columns' AutoSizeMode does this on its own; Mono sizes
+                    // columns only when they are made.
+                    freeRunDataGridView.AutoResizeColumns();
                 }
 
                 // 決勝レース用
@@ -468,11 +472,8 @@ namespace QuasaTo
                         row.Cells["dataGridViewRaceNo"].Value = offset;
                         offset++;
                     }
+                    raceDataGridView.AutoResizeColumns();
                 }
-                // Widths are fitted to the rows and the row font. Under Windows the columns'
-                // AutoSizeMode does this on its own; Mono sizes columns only when they are made.
-                freeRunDataGridView.AutoResizeColumns();
-                raceDataGridView.AutoResizeColumns();
             }
             catch (Exception e)
             {

@@ -30,7 +30,7 @@ namespace QuasaTo.Tests
         private static readonly string[] Standings = { "A,0 B,0 C,0", "A,1300 B,1250 C,1400", "A,2500 B,2600 C,2550", "B,3900" };
 
         /// <summary>Feeds each round of passes (one per car) once the reads before it have reached the window.</summary>
-        private static void Feed(FrmMain form, string device, params string[] rounds)
+        internal static void Feed(FrmMain form, string device, params string[] rounds)
         {
             ListBox reads = Find<ListBox>(form, "listBox1");
             int fed = 0;

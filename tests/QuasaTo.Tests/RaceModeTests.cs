@@ -50,16 +50,7 @@ namespace QuasaTo.Tests
                 Wait.Until(() => status.Text == "計測中");
                 Assert.Equal("計測中", status.Text);
 
-                ListBox reads = Find<ListBox>(form, "listBox1");
-                int fed = 0;
-                foreach (string round in rounds)
-                {
-                    string[] passes = round.Split(' ');
-                    fed += passes.Length;
-                    File.AppendAllText(device, string.Concat(passes.Select(p => p + ",1\n")));
-                    int count = fed;
-                    Wait.Until(() => reads.Items.Count == count);
-                }
+                FrmMainTests.Feed(form, device, rounds);
                 DataGridView grid = Find<DataGridView>(form, "traning10DataGridView");
                 Wait.Until(() => done(((DataTable)grid.DataSource).Select()));
                 then?.Invoke(form);
