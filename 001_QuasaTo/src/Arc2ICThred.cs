@@ -83,6 +83,7 @@ namespace QuasaTo
                 if (receivedBuffSize >= 67)
                 {
                     doMakeEntry();
+                    receivedBuffSize = 0;
                 }
             }
             catch (Exception ex)
