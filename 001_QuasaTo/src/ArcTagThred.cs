@@ -223,7 +223,7 @@ namespace QuasaTo
                     arcPort.DtrEnable = true;
 
                     //Decoder情報計測
-                    if (decoderID != null)
+                    if (decoderID == null)
                     {
                         SerialWrite("?00");
                         string retStr;
