@@ -122,7 +122,16 @@ namespace QuasaTo
         private void udpThreadFunc()
         {
             Encoding getEncording = Encoding.UTF8;
-            UdpClient udpClient = new UdpClient(16464);
+            UdpClient udpClient;
+            try
+            {
+                udpClient = new UdpClient(16464);
+            }
+            catch (SocketException sox)
+            {
+                log4net.LogManager.GetLogger(GetType()).Error(sox.Message, sox);
+                return;
+            }
             udpClient.Client.ReceiveTimeout = 1000;
             udpClient.Client.SendTimeout = 1000;
             udpClient.EnableBroadcast = true;
