@@ -57,9 +57,9 @@ namespace QuasaTo
 				list = new List<double>();
 				lapMap.Add(icTagData.Id, list);
 			}
-			// A zero lap time still enters the window, even though it is not counted as a lap
+			// A zero lap time does not enter the window, as it is not counted as a lap
 			// below.
-			if (icTagData.LapTime >= 0)
+			if (icTagData.LapTime > 0)
 			{
 				list.Add(icTagData.LapTime);
 			}
