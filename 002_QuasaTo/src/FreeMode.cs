@@ -724,10 +724,11 @@ namespace QuasaTo {
 		/// after a stop, because doStop clears the timer.
 		/// </summary>
 		private void uploadBestLap(object sender) {
-			if (mode != ModeEnum.DoRace || uploadTimer == null) {
+			Timer t = uploadTimer;
+			if (mode != ModeEnum.DoRace || t == null) {
 				return;
 			}
-			lock (uploadTimer) {
+			lock (t) {
 				if (uploadTimerflg) {
 					return;
 				}
