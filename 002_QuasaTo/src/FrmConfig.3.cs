@@ -73,9 +73,16 @@ namespace QuasaTo
         {
             StringBuilder sb = new StringBuilder();
             // The template uses {0} placeholders. Example: "残り{0}分" with 3 becomes "残り3分". A
-            // malformed brace in the user's text makes AppendFormat throw here, outside the try in
-            // voice, so the exception reaches the button handler.
-            sb.AppendFormat(msg, value.ToString());
+            // malformed brace in the user's text makes AppendFormat throw here; it is ignored like
+            // the other speech errors.
+            try
+            {
+                sb.AppendFormat(msg, value.ToString());
+            }
+            catch (FormatException)
+            {
+                return;
+            }
             voice(sb.ToString());
         }
 
@@ -85,7 +92,14 @@ namespace QuasaTo
             StringBuilder sb = new StringBuilder();
             // {0} is the number and {1} the entry text. Example: "{0}番ゴール" with 5 gives "5番ゴール"; a
             // template without {1} just drops the entry text.
-            sb.AppendFormat(msg, value.ToString(), value2);
+            try
+            {
+                sb.AppendFormat(msg, value.ToString(), value2);
+            }
+            catch (FormatException)
+            {
+                return;
+            }
             voice(sb.ToString());
         }
 
@@ -93,7 +107,14 @@ namespace QuasaTo
         private void voice(String msg, String value)
         {
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat(msg, value);
+            try
+            {
+                sb.AppendFormat(msg, value);
+            }
+            catch (FormatException)
+            {
+                return;
+            }
             voice(sb.ToString());
         }
 
@@ -155,8 +176,14 @@ namespace QuasaTo
             decimal p3 = numRaceRsult1Param3.Value;
             // Three placeholders: {0} number, {1} minutes, {2} laps. Example: 7, 5, 12 with the
             // default template gives "7番、5分結果12周".
-            sb.AppendFormat(txtRaceRsult1.Text, p1.ToString(), p2.ToString(), p3.ToString());
-            voice(sb.ToString());
+            try
+            {
+                sb.AppendFormat(txtRaceRsult1.Text, p1.ToString(), p2.ToString(), p3.ToString());
+                voice(sb.ToString());
+            }
+            catch (FormatException)
+            {
+            }
             btn.Enabled = true;
         }
 
@@ -253,7 +280,7 @@ namespace QuasaTo
 
                 StringBuilder sb = new StringBuilder();
                 // The format call sits inside this try, so a bad template here is silently
-                // ignored, unlike the other test buttons.
+                // ignored, as on the other test buttons.
                 sb.AppendFormat(txtStakerCall.Text, numStakerCall.Value.ToString("0"));
                 synthesizer.Rate = speed;
                 synthesizer.SpeakAsync(sb.ToString());
