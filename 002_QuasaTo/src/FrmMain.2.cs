@@ -33,6 +33,7 @@ namespace QuasaTo
                 this.entry5LapMap2 = new Dictionary<string, LinkedList<double>>();
                 this.entry5LapMap4 = new Dictionary<string, LinkedList<double>>();
                 this.entry5LapMap10 = new Dictionary<string, LinkedList<double>>();
+                this.sampledLapMap.Clear();
 
                 // Test mode is handed to the tag thread before any mode starts, so that mode's
                 // doStart sees the same setting.

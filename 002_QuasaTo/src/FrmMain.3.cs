@@ -156,10 +156,13 @@ namespace QuasaTo
                                 // as an outlier. For example, with an average of 10.0 s a 13.5 s
                                 // lap is skipped and a 12.9 s lap is kept. Faster laps are always
                                 // kept.
-                                if ((lasttime - _ave) < (_ave * 0.3))
+                                int sampledLap;
+                                if ((!sampledLapMap.TryGetValue(list, out sampledLap) || sampledLap != (int)lap)
+                                    && ((lasttime - _ave) < (_ave * 0.3)))
                                 {
                                     list.AddLast(lasttime);
                                 }
+                                sampledLapMap[list] = (int)lap;
 
                                 // The list is capped at the five newest accepted samples.
                                 if (list.Count > 5)
@@ -225,10 +228,13 @@ namespace QuasaTo
                                     entry5LapMap4.Add(key, list);
                                 }
 
-                                if ((lasttime - _ave) < (_ave * 0.3))
+                                int sampledLap;
+                                if ((!sampledLapMap.TryGetValue(list, out sampledLap) || sampledLap != (int)lap)
+                                    && ((lasttime - _ave) < (_ave * 0.3)))
                                 {
                                     list.AddLast(lasttime);
                                 }
+                                sampledLapMap[list] = (int)lap;
 
                                 if (list.Count > 5)
                                 {
@@ -301,10 +307,13 @@ namespace QuasaTo
                                     entry5LapMap10.Add(key, list);
                                 }
 
-                                if ((lasttime - _ave) < (_ave * 0.3))
+                                int sampledLap;
+                                if ((!sampledLapMap.TryGetValue(list, out sampledLap) || sampledLap != (int)lap)
+                                    && ((lasttime - _ave) < (_ave * 0.3)))
                                 {
                                     list.AddLast(lasttime);
                                 }
+                                sampledLapMap[list] = (int)lap;
 
                                 if (list.Count > 5)
                                 {

@@ -33,6 +33,8 @@ namespace QuasaTo
         private Dictionary<string, LinkedList<double>> entry5LapMap2 = new Dictionary<string, LinkedList<double>>();
         private Dictionary<string, LinkedList<double>> entry5LapMap4 = new Dictionary<string, LinkedList<double>>();
         private Dictionary<string, LinkedList<double>> entry5LapMap10 = new Dictionary<string, LinkedList<double>>();
+        // The lap each of those lists last took a sample at, so a refresh without a new lap adds none.
+        private Dictionary<LinkedList<double>, int> sampledLapMap = new Dictionary<LinkedList<double>, int>();
         private FreeMode freeMode;
         private FreeAveMode freeAveMode;
         private ClientThred clientThred;
