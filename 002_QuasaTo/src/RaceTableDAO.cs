@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Linq;
 
 namespace QuasaTo
 {
@@ -131,7 +132,12 @@ namespace QuasaTo
         public DataRow[] SelectDataBest(int type)
         {
             // Ranks by best lap, then second and third best, then by most laps.
-            return raceTable.Select("type = " + type, "bast,bast2,bast3,lap desc");
+            return raceTable.Select("type = " + type, "lap desc").OrderBy(r => bastKey(r["bast"])).ThenBy(r => bastKey(r["bast2"])).ThenBy(r => bastKey(r["bast3"])).ToArray();
+        }
+
+        private static double bastKey(object value)
+        {
+            return value == DBNull.Value ? double.MaxValue : (double)value;
         }
         public void Clear()
         {
@@ -349,6 +355,11 @@ namespace QuasaTo
                 row["lap2"] = (int)row["lap2"] + lapDiff;
                 row["lap"] = (int)row["lap3"] + (int)row["lap2"]; ;
                 int lap = (int)row["lap"];
+                // Before the first timed lap there is no average to recompute.
+                if (row["avetime"] == DBNull.Value)
+                {
+                    return;
+                }
                 double avetime = (double)row["avetime"];
                if (stagger)
                 {
