@@ -362,14 +362,21 @@ namespace QuasaTo
         // signal cannot be predicted. It blocks the timer callback for that whole time; timerflg
         // stops other ticks from running at once.
         Thread.Sleep((int)(rnd.NextDouble() * raceConfig.StartRoundTime * 1000));
-        this.mode = ModeEnum.DoRace;
-        // The key is RaceTime*60, which marks that value as already announced in the
-        // laps-remaining map shared with doRace.
-        timeCallMap.Add(raceConfig.RaceTime * 10 * 6, raceConfig.RaceTime * 10 * 6);
-        // startTime is reset at the green signal, so times in DoRace count from the real start and
-        // not from the countdown.
-        this.startTime = DateTime.Now;
-        this.threadColtrol.StartThread(testMode);
+        lock (this.lockObj)
+        {
+          if (this.mode != ModeEnum.RaceStart)
+          {
+            return;
+          }
+          this.mode = ModeEnum.DoRace;
+          // The key is RaceTime*60, which marks that value as already announced in the
+          // laps-remaining map shared with doRace.
+          timeCallMap.Add(raceConfig.RaceTime * 10 * 6, raceConfig.RaceTime * 10 * 6);
+          // startTime is reset at the green signal, so times in DoRace count from the real start and
+          // not from the countdown.
+          this.startTime = DateTime.Now;
+          this.threadColtrol.StartThread(testMode);
+        }
 
         if (! raceConfig.SignalConfig.SignalMute)
         {
