@@ -112,6 +112,8 @@ namespace QuasaTo
 
                 this.freeRunDataTable = freeRunDataTable;
                 this.raceDataTable = raceDataTable;
+                freeRunLapView = null;
+                raceLapView = null;
 
                 ViewReflesh();
 
