@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -75,6 +76,20 @@ namespace QuasaTo.Tests
             Assert.Equal("pass.wav", loaded.RaceVoiceConfig.PassSound);
             // The lists the settings start with are not added to again on load.
             Assert.Equal(25, loaded.ArcConfig1.ArcModeEntry.Count);
+        }
+
+        [Fact]
+        public void ASpeechTestOfATemplateWithAStrayBraceLeavesItsButtonOn()
+        {
+            using (FrmConfig form = new FrmConfig())
+            {
+                form.SetRaceConfig(new RaceConfig());
+                Find<TextBox>(form, "txtTimeCall1").Text = "残り{0分";
+                Button test = Find<Button>(form, "btnTimeCall1");
+                Raise(test, "OnClick", EventArgs.Empty);
+
+                Assert.True(test.Enabled);
+            }
         }
 
         [Fact]

@@ -96,6 +96,23 @@ namespace QuasaTo.Tests
         }
 
         [Fact]
+        public void TheTimeRaceAveragesEachRecentLapOnce()
+        {
+            string recent = null;
+            // A laps 10.00 and 12.00 s, with a pass of B's between them.
+            Race(ShortRace(1), 1, "trainingMode", new[] { "A", "B" },
+                new[] { "A,500 B,600", "A,1500", "B,1800", "A,2700" },
+                r => r.Any(x => "A".Equals(x["tagid"]) && 3.Equals(x["lap"])),
+                form =>
+                {
+                    DataGridView grid = Find<DataGridView>(form, "traning10DataGridView");
+                    recent = (string)grid.Rows.Cast<DataGridViewRow>().First(r => "A".Equals(((DataRowView)r.DataBoundItem)["tagid"])).Cells["trainig10DataGrid5Lap"].Value;
+                });
+
+            Assert.Equal("11.000", recent);
+        }
+
+        [Fact]
         public void RaceLapsAreEditedFromTheRaceGridOnceTimingStops()
         {
             string title = null;
@@ -161,17 +178,36 @@ namespace QuasaTo.Tests
         }
 
         [Fact]
+        public void ALapRaceStoppedDuringTheStartHoldStaysStopped()
+        {
+            object stopped = null;
+            Race(ShortRace(3), 3, "trainingMode2", new[] { "A" }, new string[0], r => true, form =>
+            {
+                object mode = typeof(FrmMain).GetField("trainingMode2", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Find<Button>(form, "btnStop").PerformClick();
+                // A tick that was in the random hold after the countdown when the stop came ends its hold.
+                FieldInfo start = typeof(TrainingBase).GetField("startTime", BindingFlags.Instance | BindingFlags.NonPublic);
+                start.SetValue(mode, DateTime.Now - TimeSpan.FromMinutes(1));
+                typeof(TrainingMode2).GetMethod("doRaceStart", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mode, null);
+                stopped = typeof(TrainingBase).GetField("mode", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mode);
+            });
+
+            Assert.Equal(ModeEnum.Non, stopped);
+        }
+
+        [Fact]
         public void BestLapPracticeRanksByBestLap()
         {
-            DataRow[] rows = Race(ShortRace(1), 4, "trainingModeBest", new[] { "A", "B", "C" },
+            // D never passes, so it has no best lap and ranks last.
+            DataRow[] rows = Race(ShortRace(1), 4, "trainingModeBest", new[] { "A", "B", "C", "D" },
                 new[] { "A,500 B,600 C,700", "A,1800 B,1750 C,1950", "A,3000 B,6200 C,6300" },
                 r => r.Count(x => x["flg"].Equals(true)) == 2);
 
-            Assert.Equal(new[] { "B", "A", "C" }, Column(rows, "tagid"));
-            Assert.Equal(new[] { "11.5", "12", "12.5" }, Column(rows, "bast"));
+            Assert.Equal(new[] { "B", "A", "C", "D" }, Column(rows, "tagid"));
+            Assert.Equal(new[] { "11.5", "12", "12.5", "" }, Column(rows, "bast"));
             Assert.Equal(13.0, rows[1]["bast2"]);
             // Only B and C passed after the minute.
-            Assert.Equal(new[] { "True", "", "True" }, Column(rows, "flg"));
+            Assert.Equal(new[] { "True", "", "True", "" }, Column(rows, "flg"));
         }
 
         [Fact]
@@ -203,6 +239,11 @@ namespace QuasaTo.Tests
             DataRow row = dao.AddData(entry, 10, new ICTagData { Id = "A", Time = 100, LapTime = -1 });
             Assert.Equal(1, row["lap"]);
             Assert.Equal(DBNull.Value, row["bast"]);
+            // A lap added by hand before any timed lap leaves the average empty.
+            dao.UpdateEntryData(10, "A", 1, false);
+            Assert.Equal(2, row["lap"]);
+            Assert.Equal(DBNull.Value, row["ave"]);
+            dao.UpdateEntryData(10, "A", -1, false);
             foreach (double lap in new[] { 12.5, 11, 12, 10 })
             {
                 dao.AddData(entry, 10, new ICTagData { Id = "A", LapTime = lap });

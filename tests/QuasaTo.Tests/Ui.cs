@@ -16,11 +16,11 @@ namespace QuasaTo.Tests
             return (T)parent.Controls.Find(name, true)[0];
         }
 
-        /// <summary>Raises a user's mouse or key action on a grid through its protected On… method.</summary>
-        public static void Raise(DataGridView grid, string method, EventArgs e)
+        /// <summary>Raises a user's mouse or key action on a control through its protected On… method.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
         {
-            typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
-                .Invoke(grid, new object[] { e });
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
         }
 
         /// <summary>
