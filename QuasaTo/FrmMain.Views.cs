@@ -200,7 +200,7 @@ namespace QuasaTo
                         }
                     }
                     // Positions in the type 2 grid are numbered in every mode.
-                    dr.Cells["traning2DataGridNo"].Value = (int)no;
+                    dr.Cells["traning2DataGridNo"].Value = no;
                     no++;
                 }
                 //-------------------------------
@@ -267,7 +267,7 @@ namespace QuasaTo
                         }
                         // Unlike the type 2 grid, the type 4 grid is numbered only in mode 1, so
                         // in other modes its position cells keep whatever they held before.
-                        dr.Cells["traning4DataGridNo"].Value = (int)no;
+                        dr.Cells["traning4DataGridNo"].Value = no;
                         no++;
                     }
                 }
@@ -351,7 +351,7 @@ namespace QuasaTo
                         }
                     }
 
-                    dr.Cells["traning10DataGridNo"].Value = (int)no;
+                    dr.Cells["traning10DataGridNo"].Value = no;
                     no++;
                 }
                 #endregion

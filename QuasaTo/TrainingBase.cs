@@ -860,8 +860,8 @@ namespace QuasaTo
 					}
 				}
 
-				int num = this.printRownum + 1;
-				e.Graphics.DrawString(num.ToString(), printFont7, Brushes.Black, lapNumberRect, format_center);
+				int lapNumber = this.printRownum + 1;
+				e.Graphics.DrawString(lapNumber.ToString(), printFont7, Brushes.Black, lapNumberRect, format_center);
 				e.Graphics.DrawRectangle(pen5, lapNumberRect.Left, lapNumberRect.Top, lapNumberRect.Width, lapNumberRect.Height);
 
 				this.printRownum++;

@@ -871,8 +871,8 @@ namespace QuasaTo
                                             // the leader had 12000 at that lap, so the gap is
                                             // "3.45".
                                             RaceLapData lapd = topLaps[lap - toplap2 - 1];
-                                            long num = timeb - lapd.Totaltime;
-                                            row["topdiff"] = (num / 100.0).ToString("0.00");
+                                            long gap = timeb - lapd.Totaltime;
+                                            row["topdiff"] = (gap / 100.0).ToString("0.00");
                                         }
                                         else
                                         {
@@ -908,8 +908,8 @@ namespace QuasaTo
                                         {
 
                                             RaceLapData lapd = preLaps[l - 1];
-                                            long num = timeb - lapd.Totaltime;
-                                            row["timediff"] = (num / 100.0).ToString("0.00");
+                                            long gap = timeb - lapd.Totaltime;
+                                            row["timediff"] = (gap / 100.0).ToString("0.00");
                                         }
                                         else
                                         {

@@ -119,9 +119,9 @@ namespace QuasaTo.RaceResult
         /// <returns>登録済のレースID 未登録はnull</returns>
         public string addRace(RaceResults raceResults)
         {
-            foreach(object obj in this.tabControl1.TabPages)
+            foreach(System.Windows.Forms.TabPage tab in this.tabControl1.TabPages)
             {
-                ResultControl rc = (ResultControl)((System.Windows.Forms.TabPage)obj).Tag;
+                ResultControl rc = (ResultControl)tab.Tag;
                 // Tabs are matched on RaceID alone. A race that is already open returns null and
                 // gets no second tab, so the tab already open keeps its control.
                 if (rc.RaceResults.RaceID.Equals(raceResults.RaceID))
@@ -183,9 +183,9 @@ namespace QuasaTo.RaceResult
         {
             // Results are listed in tab order.
             System.Collections.Generic.List<RaceResults> list = new System.Collections.Generic.List<RaceResults>();
-            foreach (object obj in this.tabControl1.TabPages)
+            foreach (System.Windows.Forms.TabPage tab in this.tabControl1.TabPages)
             {
-                ResultControl rc = (ResultControl)((System.Windows.Forms.TabPage)obj).Tag;
+                ResultControl rc = (ResultControl)tab.Tag;
                 list.Add(rc.RaceResults);
             }
             return list;
@@ -199,9 +199,9 @@ namespace QuasaTo.RaceResult
         {
             // Controls are listed in tab order.
             System.Collections.Generic.List<ResultControl> list = new System.Collections.Generic.List<ResultControl>();
-            foreach (object obj in this.tabControl1.TabPages)
+            foreach (System.Windows.Forms.TabPage tab in this.tabControl1.TabPages)
             {
-                ResultControl rc = (ResultControl)((System.Windows.Forms.TabPage)obj).Tag;
+                ResultControl rc = (ResultControl)tab.Tag;
                 list.Add(rc);
             }
             return list;
