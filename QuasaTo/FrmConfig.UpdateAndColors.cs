@@ -225,37 +225,35 @@ namespace QuasaTo
 			// rows, 1 = AMB rows). Both subsets are always copied, whichever mode is selected, so
 			// switching mode later keeps the other mode's entries. Sorting by "id" fixes the list
 			// order.
-			DataRow[] array = this.ArcTable.Select("type=0", "id");
+			DataRow[] arc1ArcRows = this.ArcTable.Select("type=0", "id");
 			// The entry list is cleared and rebuilt, not merged. Rows deleted from the table
 			// therefore vanish from the config, and an empty selection leaves an empty list.
 			raceConfig.ArcConfig1.ArcModeEntry.Clear();
-			DataRow[] array2 = array;
-			foreach (DataRow dataRow in array2)
+			foreach (DataRow row in arc1ArcRows)
 			{
 				// The "id" column must hold Int16 values: a boxed short can only be unboxed as
 				// short, so casting straight to int would throw InvalidCastException. The (short)
 				// cast followed by widening to int is what makes this work.
-				int ssid = (short)dataRow["id"];
-				string band = dataRow["band"].ToString();
-				string channelname = dataRow["name"].ToString();
-				string entryid = dataRow["entryid"].ToString();
+				int ssid = (short)row["id"];
+				string band = row["band"].ToString();
+				string channelname = row["name"].ToString();
+				string entryid = row["entryid"].ToString();
 				// "ArcEnable" must be a non-null boolean in every row. A DBNull value makes this
 				// cast throw, and UpdateRaceConfig then stops part way through, leaving earlier
 				// sections of raceConfig already overwritten.
-				bool arcEnable = (bool)dataRow["ArcEnable"];
+				bool arcEnable = (bool)row["ArcEnable"];
 				raceConfig.ArcConfig1.ArcModeEntry.Add(new ArcConfig.ArcEntryData(ssid, band, channelname, entryid, arcEnable));
 			}
-			DataRow[] array3 = this.ArcTable.Select("type=1", "id");
+			DataRow[] arc1AmbRows = this.ArcTable.Select("type=1", "id");
 			raceConfig.ArcConfig1.AmbModeEntry.Clear();
-			DataRow[] array4 = array3;
-			foreach (DataRow dataRow2 in array4)
+			foreach (DataRow row in arc1AmbRows)
 			{
-				int ssid2 = (short)dataRow2["id"];
-				string band2 = dataRow2["band"].ToString();
-				string channelname2 = dataRow2["name"].ToString();
-				string entryid2 = dataRow2["entryid"].ToString();
-				bool arcEnable2 = (bool)dataRow2["ArcEnable"];
-				raceConfig.ArcConfig1.AmbModeEntry.Add(new ArcConfig.ArcEntryData(ssid2, band2, channelname2, entryid2, arcEnable2));
+				int ssid = (short)row["id"];
+				string band = row["band"].ToString();
+				string channelname = row["name"].ToString();
+				string entryid = row["entryid"].ToString();
+				bool arcEnable = (bool)row["ArcEnable"];
+				raceConfig.ArcConfig1.AmbModeEntry.Add(new ArcConfig.ArcEntryData(ssid, band, channelname, entryid, arcEnable));
 			}
 			raceConfig.UseArc2 = this.chkARC2.Checked;
 			raceConfig.ArcConfig2.ComPort = this.cmbArc2Port.Text;
@@ -268,29 +266,27 @@ namespace QuasaTo
 			{
 				raceConfig.ArcConfig2.Type = 1;
 			}
-			DataRow[] array5 = this.ArcTable2.Select("type=0", "id");
+			DataRow[] arc2ArcRows = this.ArcTable2.Select("type=0", "id");
 			raceConfig.ArcConfig2.ArcModeEntry.Clear();
-			DataRow[] array6 = array5;
-			foreach (DataRow dataRow3 in array6)
+			foreach (DataRow row in arc2ArcRows)
 			{
-				int ssid3 = (short)dataRow3["id"];
-				string band3 = dataRow3["band"].ToString();
-				string channelname3 = dataRow3["name"].ToString();
-				string entryid3 = dataRow3["entryid"].ToString();
-				bool arcEnable3 = (bool)dataRow3["ArcEnable"];
-				raceConfig.ArcConfig2.ArcModeEntry.Add(new ArcConfig.ArcEntryData(ssid3, band3, channelname3, entryid3, arcEnable3));
+				int ssid = (short)row["id"];
+				string band = row["band"].ToString();
+				string channelname = row["name"].ToString();
+				string entryid = row["entryid"].ToString();
+				bool arcEnable = (bool)row["ArcEnable"];
+				raceConfig.ArcConfig2.ArcModeEntry.Add(new ArcConfig.ArcEntryData(ssid, band, channelname, entryid, arcEnable));
 			}
-			DataRow[] array7 = this.ArcTable2.Select("type=1", "id");
+			DataRow[] arc2AmbRows = this.ArcTable2.Select("type=1", "id");
 			raceConfig.ArcConfig2.AmbModeEntry.Clear();
-			DataRow[] array8 = array7;
-			foreach (DataRow dataRow4 in array8)
+			foreach (DataRow row in arc2AmbRows)
 			{
-				int ssid4 = (short)dataRow4["id"];
-				string band4 = dataRow4["band"].ToString();
-				string channelname4 = dataRow4["name"].ToString();
-				string entryid4 = dataRow4["entryid"].ToString();
-				bool arcEnable4 = (bool)dataRow4["ArcEnable"];
-				raceConfig.ArcConfig2.AmbModeEntry.Add(new ArcConfig.ArcEntryData(ssid4, band4, channelname4, entryid4, arcEnable4));
+				int ssid = (short)row["id"];
+				string band = row["band"].ToString();
+				string channelname = row["name"].ToString();
+				string entryid = row["entryid"].ToString();
+				bool arcEnable = (bool)row["ArcEnable"];
+				raceConfig.ArcConfig2.AmbModeEntry.Add(new ArcConfig.ArcEntryData(ssid, band, channelname, entryid, arcEnable));
 			}
 			raceConfig.BbsColorConfig.FreeHeaderFontSize = (int)this.numFreeFontHeaders.Value;
 			raceConfig.BbsColorConfig.FreeRowFontSize = (int)this.numFreeFontRows.Value;

@@ -54,23 +54,22 @@ namespace QuasaTo
             this.cmbArcType4Com2.Items.Add("OFF");
             this.cmbKLMPort.Items.Add("OFF");
             this.cmbPNPort.Items.Add("OFF");
-            string[] array = portNames;
-            foreach (string item in array)
+            foreach (string portName in portNames)
             {
-                this.cmbArc1Port.Items.Add(item);
-                this.cmbArc2Port.Items.Add(item);
-                this.cmbArcType4Com1.Items.Add(item);
-                this.cmbArcType4Com2.Items.Add(item);
-                this.cmbKLMPort.Items.Add(item);
-                this.cmbPNPort.Items.Add(item);
+                this.cmbArc1Port.Items.Add(portName);
+                this.cmbArc2Port.Items.Add(portName);
+                this.cmbArcType4Com1.Items.Add(portName);
+                this.cmbArcType4Com2.Items.Add(portName);
+                this.cmbKLMPort.Items.Add(portName);
+                this.cmbPNPort.Items.Add(portName);
             }
             this.cmbKLMRFch.Items.Clear();
             // DropDownList restricts the channel to the listed CRFch values, so no typed text can
             // be entered.
             this.cmbKLMRFch.DropDownStyle = ComboBoxStyle.DropDownList;
-            foreach (Klm900Config.CRFch item2 in Klm900Config.RFChs)
+            foreach (Klm900Config.CRFch channel in Klm900Config.RFChs)
             {
-                this.cmbKLMRFch.Items.Add(item2);
+                this.cmbKLMRFch.Items.Add(channel);
             }
             this.cmbExtBBSType.Items.AddRange((object[])BBSPostFactory.getBBSTypes().ToArray());
             // The order of these items defines the meaning of MonitorConfig.MonitorNo, which is
@@ -131,11 +130,11 @@ namespace QuasaTo
                 // almost at once, not when speech ends.
                 this.btnTest.Enabled = false;
                 int speechSpeed = this.speedBar.Value;
-                string text = this.txtSpTest.Text;
+                string testText = this.txtSpTest.Text;
                 // Rate accepts -10..10. A value outside that range throws, and the empty catch
                 // below drops the exception silently, so nothing is spoken.
                 this.synthesizer.Rate = speechSpeed;
-                this.synthesizer.SpeakAsync(text);
+                this.synthesizer.SpeakAsync(testText);
             }
             catch (Exception)
             {
@@ -235,60 +234,60 @@ namespace QuasaTo
                 // accumulate rows.
                 this.ArcTable.Rows.Clear();
                 this.cmbArc1Port.Text = raceConfig.ArcConfig1.ComPort;
-                foreach (ArcConfig.ArcEntryData current in raceConfig.ArcConfig1.ArcModeEntry)
+                foreach (ArcConfig.ArcEntryData entry in raceConfig.ArcConfig1.ArcModeEntry)
                 {
-                    DataRow dataRow = this.ArcTable.NewRow();
+                    DataRow row = this.ArcTable.NewRow();
                     // Rows from ArcModeEntry get type 0 and keep their own Enable flag. Rows from
                     // AmbModeEntry get type 1 and are always marked enabled. The type column is
                     // what separates the two lists once they share one table.
-                    dataRow["type"] = 0;
+                    row["type"] = 0;
                     // Id is narrowed to short to fit the column. In an unchecked context, a value
                     // outside -32768..32767 wraps instead of failing.
-                    dataRow["id"] = (short)current.Id;
-                    dataRow["band"] = current.Band;
-                    dataRow["name"] = current.Name;
-                    dataRow["entryid"] = current.Entryid;
-                    dataRow["ArcEnable"] = current.Enable;
-                    this.ArcTable.Rows.Add(dataRow);
+                    row["id"] = (short)entry.Id;
+                    row["band"] = entry.Band;
+                    row["name"] = entry.Name;
+                    row["entryid"] = entry.Entryid;
+                    row["ArcEnable"] = entry.Enable;
+                    this.ArcTable.Rows.Add(row);
                 }
-                foreach (ArcConfig.ArcEntryData current2 in raceConfig.ArcConfig1.AmbModeEntry)
+                foreach (ArcConfig.ArcEntryData entry in raceConfig.ArcConfig1.AmbModeEntry)
                 {
-                    DataRow dataRow2 = this.ArcTable.NewRow();
+                    DataRow row = this.ArcTable.NewRow();
                     // These rows carry no stored enable state, so they always go in with ArcEnable
                     // set to true.
-                    dataRow2["type"] = 1;
-                    dataRow2["id"] = (short)current2.Id;
-                    dataRow2["band"] = current2.Band;
-                    dataRow2["name"] = current2.Name;
-                    dataRow2["entryid"] = current2.Entryid;
-                    dataRow2["ArcEnable"] = true;
-                    this.ArcTable.Rows.Add(dataRow2);
+                    row["type"] = 1;
+                    row["id"] = (short)entry.Id;
+                    row["band"] = entry.Band;
+                    row["name"] = entry.Name;
+                    row["entryid"] = entry.Entryid;
+                    row["ArcEnable"] = true;
+                    this.ArcTable.Rows.Add(row);
                 }
                 // The second reader gets its own table with the same row rules: type 0 for
                 // ArcModeEntry with its own Enable flag, type 1 for AmbModeEntry always enabled.
                 this.ArcTable2.Rows.Clear();
                 this.cmbArc2Port.Text = raceConfig.ArcConfig2.ComPort;
-                foreach (ArcConfig.ArcEntryData current3 in raceConfig.ArcConfig2.ArcModeEntry)
+                foreach (ArcConfig.ArcEntryData entry in raceConfig.ArcConfig2.ArcModeEntry)
                 {
-                    DataRow dataRow3 = this.ArcTable2.NewRow();
-                    dataRow3["type"] = 0;
-                    dataRow3["id"] = (short)current3.Id;
-                    dataRow3["band"] = current3.Band;
-                    dataRow3["name"] = current3.Name;
-                    dataRow3["entryid"] = current3.Entryid;
-                    dataRow3["ArcEnable"] = current3.Enable;
-                    this.ArcTable2.Rows.Add(dataRow3);
+                    DataRow row = this.ArcTable2.NewRow();
+                    row["type"] = 0;
+                    row["id"] = (short)entry.Id;
+                    row["band"] = entry.Band;
+                    row["name"] = entry.Name;
+                    row["entryid"] = entry.Entryid;
+                    row["ArcEnable"] = entry.Enable;
+                    this.ArcTable2.Rows.Add(row);
                 }
-                foreach (ArcConfig.ArcEntryData current4 in raceConfig.ArcConfig2.AmbModeEntry)
+                foreach (ArcConfig.ArcEntryData entry in raceConfig.ArcConfig2.AmbModeEntry)
                 {
-                    DataRow dataRow4 = this.ArcTable2.NewRow();
-                    dataRow4["type"] = 1;
-                    dataRow4["id"] = (short)current4.Id;
-                    dataRow4["band"] = current4.Band;
-                    dataRow4["name"] = current4.Name;
-                    dataRow4["entryid"] = current4.Entryid;
-                    dataRow4["ArcEnable"] = true;
-                    this.ArcTable2.Rows.Add(dataRow4);
+                    DataRow row = this.ArcTable2.NewRow();
+                    row["type"] = 1;
+                    row["id"] = (short)entry.Id;
+                    row["band"] = entry.Band;
+                    row["name"] = entry.Name;
+                    row["entryid"] = entry.Entryid;
+                    row["ArcEnable"] = true;
+                    this.ArcTable2.Rows.Add(row);
                 }
             }
             catch (Exception ex3)
