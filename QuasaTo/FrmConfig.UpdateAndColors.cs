@@ -135,11 +135,11 @@ namespace QuasaTo
 			raceConfig.ArcConfig1.ComPort = this.cmbArc1Port.Text;
 			if (this.radARC1arc.Checked)
 			{
-				raceConfig.ArcConfig1.Type = 0;
+				raceConfig.ArcConfig1.Type = (int)ArcConfig.ArcType.ARC;
 			}
 			else if (this.radARC1amb.Checked)
 			{
-				raceConfig.ArcConfig1.Type = 1;
+				raceConfig.ArcConfig1.Type = (int)ArcConfig.ArcType.AMB;
 			}
 			else
 			{
@@ -260,11 +260,11 @@ namespace QuasaTo
 			// Unlike unit 1, any state other than "ARC checked" maps to type 1.
 			if (this.radARC2arc.Checked)
 			{
-				raceConfig.ArcConfig2.Type = 0;
+				raceConfig.ArcConfig2.Type = (int)ArcConfig.ArcType.ARC;
 			}
 			else
 			{
-				raceConfig.ArcConfig2.Type = 1;
+				raceConfig.ArcConfig2.Type = (int)ArcConfig.ArcType.AMB;
 			}
 			DataRow[] arc2ArcRows = this.ArcTable2.Select("type=0", "id");
 			raceConfig.ArcConfig2.ArcModeEntry.Clear();

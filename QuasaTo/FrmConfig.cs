@@ -392,13 +392,13 @@ namespace QuasaTo
                 this.chkARC1.Checked = raceConfig.UseArc1;
                 // Type 0 selects arc, 1 selects amb, and every other value, including negatives,
                 // selects Mylap.
-                if (raceConfig.ArcConfig1.Type == 0)
+                if (raceConfig.ArcConfig1.Type == (int)ArcConfig.ArcType.ARC)
                 {
                     this.radARC1arc.Checked = true;
                 }
                 else
                 {
-                    if (raceConfig.ArcConfig1.Type == 1)
+                    if (raceConfig.ArcConfig1.Type == (int)ArcConfig.ArcType.AMB)
                     {
                         this.radARC1amb.Checked = true;
                     }
@@ -410,7 +410,7 @@ namespace QuasaTo
                 this.chkARC2.Checked = raceConfig.UseArc2;
                 // The second reader has only two choices: 0 selects arc and any non-zero value
                 // selects amb.
-                if (raceConfig.ArcConfig2.Type == 0)
+                if (raceConfig.ArcConfig2.Type == (int)ArcConfig.ArcType.ARC)
                 {
                     this.radARC2arc.Checked = true;
                 }
