@@ -132,9 +132,9 @@ namespace QuasaTo {
 			// while the name is always overwritten.
 			if (no != null && no.Length > 0) {
 				try {
-					int num = int.Parse(no);
-					if (num > 0) {
-						dataRow["no"] = num.ToString();
+					int number = int.Parse(no);
+					if (number > 0) {
+						dataRow["no"] = number.ToString();
 					}
 				} catch (Exception) {
 				}
@@ -155,15 +155,15 @@ namespace QuasaTo {
 			dataRow["bast3"] = DBNull.Value;
 			DataRow[] bestLapData = lapTableDao.GetBestLapData(tagid);
 			for (int i = 0; i < 3 && i < bestLapData.Length; i++) {
-				DataRow dataRow2 = bestLapData[i];
+				DataRow lapRow = bestLapData[i];
 				if (i == 0) {
-					dataRow["bast"] = dataRow2["time"];
+					dataRow["bast"] = lapRow["time"];
 				}
 				if (i == 1) {
-					dataRow["bast2"] = dataRow2["time"];
+					dataRow["bast2"] = lapRow["time"];
 				}
 				if (i == 2) {
-					dataRow["bast3"] = dataRow2["time"];
+					dataRow["bast3"] = lapRow["time"];
 				}
 			}
 		}
@@ -196,11 +196,10 @@ namespace QuasaTo {
 		}
 
 		public virtual void UpdateConfig(RaceConfig raceConfig) {
-			object obj = lockObj;
-			Monitor.Enter(obj);
+			Monitor.Enter(lockObj);
 			try {
 			} finally {
-				Monitor.Exit(obj);
+				Monitor.Exit(lockObj);
 			}
 		}
 
@@ -228,8 +227,7 @@ namespace QuasaTo {
 		/// session still starts without it.
 		/// </summary>
 		public bool doStart(bool test) {
-			object obj = lockObj;
-			Monitor.Enter(obj);
+			Monitor.Enter(lockObj);
 			try {
 				if (mode == ModeEnum.Non) {
 					if (raceConfig.ExtBBSConfig.ExtBbsOn) {
@@ -253,7 +251,7 @@ namespace QuasaTo {
 				}
 				return false;
 			} finally {
-				Monitor.Exit(obj);
+				Monitor.Exit(lockObj);
 			}
 		}
 
@@ -265,15 +263,15 @@ namespace QuasaTo {
 			try {
 				// The lock is taken on the timer object itself. When no upload timer exists,
 				// Monitor.Enter throws on null and the catch skips this step.
-				Timer obj2 = uploadTimer;
-				Monitor.Enter(obj2);
+				Timer lockedTimer = uploadTimer;
+				Monitor.Enter(lockedTimer);
 				try {
 					if (uploadTimer != null) {
 						uploadTimer.Dispose();
 						uploadTimer = null;
 					}
 				} finally {
-					Monitor.Exit(obj2);
+					Monitor.Exit(lockedTimer);
 				}
 			} catch (Exception) {
 			}
@@ -286,8 +284,7 @@ namespace QuasaTo {
 			} catch (Exception) {
 			}
 			try {
-				object obj = lockObj;
-				Monitor.Enter(obj);
+				Monitor.Enter(lockObj);
 				try {
 					mode = ModeEnum.Non;
 					threadColtrol.StopThread();
@@ -296,7 +293,7 @@ namespace QuasaTo {
 						bbsdPost = null;
 					}
 				} finally {
-					Monitor.Exit(obj);
+					Monitor.Exit(lockObj);
 				}
 			} catch (Exception) {
 			}
@@ -332,21 +329,20 @@ namespace QuasaTo {
 				return;
 			}
 			try {
-				DataRow[] array = freeTableDao.SelectDataBast(raceConfig.BbsConfig.EntryDelTime);
+				DataRow[] entryRows = freeTableDao.SelectDataBast(raceConfig.BbsConfig.EntryDelTime);
 				List<BBSDate> list = new List<BBSDate>();
-				DataRow[] array2 = array;
-				foreach (DataRow dataRow in array2) {
-					BBSDate bBSDate = new BBSDate();
+				foreach (DataRow dataRow in entryRows) {
+					BBSDate boardEntry = new BBSDate();
 					// Two spaces keep the number column filled when an entry has no number.
-					bBSDate.No = "  ";
+					boardEntry.No = "  ";
 					if (dataRow["no"] != DBNull.Value && dataRow["no"] != null) {
-						bBSDate.No = dataRow["no"].ToString();
+						boardEntry.No = dataRow["no"].ToString();
 					}
-					bBSDate.Lap = 0;
+					boardEntry.Lap = 0;
 					if (dataRow["lap"] != DBNull.Value && dataRow["lap"] != null) {
-						bBSDate.Lap = (int)dataRow["lap"];
+						boardEntry.Lap = (int)dataRow["lap"];
 					}
-					bBSDate.Time = TimeSpan.Zero;
+					boardEntry.Time = TimeSpan.Zero;
 					DateTime d = (DateTime)dataRow["time"];
 					TimeSpan timeSpan = DateTime.Now.Subtract(d);
 					// For about three seconds after a pass the board shows that lap's time, then
@@ -354,14 +350,14 @@ namespace QuasaTo {
 					// (32.4567 s as 32456 ms), which BBSDate rounds to the hundredth (32.46).
 					if (timeSpan.TotalSeconds > 3.0) {
 						if (dataRow["bast"] != DBNull.Value && dataRow["lap"] != null) {
-							double num = (double)dataRow["bast"];
-							bBSDate.Time = new TimeSpan(0, 0, 0, 0, (int)(num * 1000.0));
+							double bestTime = (double)dataRow["bast"];
+							boardEntry.Time = new TimeSpan(0, 0, 0, 0, (int)(bestTime * 1000.0));
 						}
 					} else if (dataRow["laptime"] != DBNull.Value && dataRow["laptime"] != null) {
-						double num2 = (double)dataRow["laptime"];
-						bBSDate.Time = new TimeSpan(0, 0, 0, 0, (int)(num2 * 1000.0));
+						double lapTime = (double)dataRow["laptime"];
+						boardEntry.Time = new TimeSpan(0, 0, 0, 0, (int)(lapTime * 1000.0));
 					}
-					list.Add(bBSDate);
+					list.Add(boardEntry);
 				}
 				bbsdPost.SendPosLedBBS(list);
 			} catch (Exception ex) {
@@ -458,21 +454,21 @@ namespace QuasaTo {
 				if ((bool)row.Row["voice"]) {
 					string tagid = (string)row.Row["tagid"];
 					Tag2Name tag2Name = threadColtrol.CommonData.GetTag2Name(tagid);
-					int num = 0;
-					double num2 = 1.0;
+					int lapSoundMode = 0;
+					double lapSoundTime = 1.0;
 					if (tag2Name != null) {
-						num = tag2Name.LapSoundMode;
-						num2 = tag2Name.LapSoundTime;
+						lapSoundMode = tag2Name.LapSoundMode;
+						lapSoundTime = tag2Name.LapSoundTime;
 					}
 					// Sound mode 0 (also used when the tag has no name entry) speaks every lap.
 					// Any other mode speaks only laps within LapSoundTime seconds of the driver's
 					// best; for example best 30.00 and window 1.0 speaks 30.99 but not 31.00.
-					if (num == 0) {
+					if (lapSoundMode == 0) {
 						string t = string.Format("{0}", laptime.ToString("0.00"));
 						ixlaniaSpeech.Speak(t);
 					} else {
-						double num3 = (double)row.Row["bast"];
-						if (laptime - num3 >= num2) {
+						double bestTime = (double)row.Row["bast"];
+						if (laptime - bestTime >= lapSoundTime) {
 							return;
 						}
 						string t2 = string.Format("{0}", laptime.ToString("0.00"));
@@ -491,38 +487,38 @@ namespace QuasaTo {
 		private void AddEntry(ICTagData data) {
 			try {
 				FreeTableDAO.FreeTableRow freeTableRow = freeTableDao.AddData(data);
-				bool flag = false;
+				bool recordSoundPlayed = false;
 				// A pass with zero or negative lap time (such as a driver's first crossing)
 				// updates the entry row only; no lap is recorded and no sound plays.
 				if (data.LapTime > 0.0) {
-					int num = 0;
+					int lap = 0;
 					if (freeTableRow.Row["lap"] != DBNull.Value) {
-						num = (int)freeTableRow.Row["lap"];
+						lap = (int)freeTableRow.Row["lap"];
 					}
-					lapTableDao.AddData(num, data);
+					lapTableDao.AddData(lap, data);
 					if (freeTableRow.Row["bast"] != DBNull.Value) {
-						double num2 = (double)freeTableRow.Row["bast"];
+						double bestTime = (double)freeTableRow.Row["bast"];
 						// A course time of zero means no record yet, so the first best lap seen
 						// sets it silently; only a later, strictly lower best lap plays the record
 						// sound.
 						if (courceTime == 0.0) {
-							courceTime = num2;
+							courceTime = bestTime;
 							courceTimeUser = data.Name;
-						} else if (num2 < courceTime) {
-							courceTime = num2;
+						} else if (bestTime < courceTime) {
+							courceTime = bestTime;
 							courceTimeUser = data.Name;
 							if (raceConfig.BbsConfig.OnCourseTimeSound) {
 								lock (lockObj) {
 									ixlaniaSpeech.cbastSound.Play();
 									// Once the record sound has played, the personal-best sounds
 									// below are skipped so only one sound fires per pass.
-									flag = true;
+									recordSoundPlayed = true;
 									callCBestVoice(freeTableRow, courceTime);
 								}
 							}
 						}
 					}
-					if (!flag) {
+					if (!recordSoundPlayed) {
 						if (freeTableRow.BastFlg) {
 							if (raceConfig.BbsConfig.OnBastLapSound) {
 								lock (lockObj) {
@@ -559,8 +555,8 @@ namespace QuasaTo {
 					ViewReflesh(mode);
 				}
 				if (AddFreeLap != null) {
-					FreeTableBean obj = FreeTableDAO.ConvertEntryBean(freeTableRow.Row);
-					AddFreeLap(obj);
+					FreeTableBean entryBean = FreeTableDAO.ConvertEntryBean(freeTableRow.Row);
+					AddFreeLap(entryBean);
 				}
 			} catch (Exception ex) {
 				LogManager.GetLogger(GetType()).Error(ex.Message, ex);
@@ -579,87 +575,87 @@ namespace QuasaTo {
 
 		public void PrintPage(object sender, PrintPageEventArgs e) {
 			if (printList != null && printList.Length != 0) {
-				int num = printTitle(e);
+				int headerY = printTitle(e);
 				Font font = new Font("ＭＳ 明朝", 10f);
 				Size size = TextRenderer.MeasureText("サイズ用", font);
 				// Adds one fifth of the text height as spacing between rows.
 				size.Height += size.Height / 5;
 				Pen pen = new Pen(Color.Black, 1f);
-				num += size.Height / 2;
-				double num2 = e.MarginBounds.Width;
+				headerY += size.Height / 2;
+				double marginWidth = e.MarginBounds.Width;
 				// The columns take 10/40/10/10/10/10 percent, which is 90% of the margin width.
-				int width = (int)(num2 * 0.1);
-				int width2 = (int)(num2 * 0.4);
-				int width3 = (int)(num2 * 0.1);
-				int width4 = (int)(num2 * 0.1);
-				int width5 = (int)(num2 * 0.1);
-				int width6 = (int)(num2 * 0.1);
-				int num3 = e.MarginBounds.Left;
-				Rectangle rectangle = new Rectangle(num3, num, width, size.Height);
-				num3 += width;
-				Rectangle rectangle2 = new Rectangle(num3, num, width2, size.Height);
-				num3 += width2;
-				Rectangle rectangle3 = new Rectangle(num3, num, width3, size.Height);
-				num3 += width3;
-				Rectangle rectangle4 = new Rectangle(num3, num, width4, size.Height);
-				num3 += width4;
-				Rectangle rectangle5 = new Rectangle(num3, num, width5, size.Height);
-				num3 += width5;
-				Rectangle rectangle6 = new Rectangle(num3, num, width6, size.Height);
-				num3 += width6;
-				Rectangle rectangle7 = new Rectangle(e.MarginBounds.Left, num, num3, size.Height);
+				int noWidth = (int)(marginWidth * 0.1);
+				int nameWidth = (int)(marginWidth * 0.4);
+				int lapWidth = (int)(marginWidth * 0.1);
+				int best1Width = (int)(marginWidth * 0.1);
+				int best2Width = (int)(marginWidth * 0.1);
+				int best3Width = (int)(marginWidth * 0.1);
+				int columnX = e.MarginBounds.Left;
+				Rectangle noRect = new Rectangle(columnX, headerY, noWidth, size.Height);
+				columnX += noWidth;
+				Rectangle nameRect = new Rectangle(columnX, headerY, nameWidth, size.Height);
+				columnX += nameWidth;
+				Rectangle lapRect = new Rectangle(columnX, headerY, lapWidth, size.Height);
+				columnX += lapWidth;
+				Rectangle best1Rect = new Rectangle(columnX, headerY, best1Width, size.Height);
+				columnX += best1Width;
+				Rectangle best2Rect = new Rectangle(columnX, headerY, best2Width, size.Height);
+				columnX += best2Width;
+				Rectangle best3Rect = new Rectangle(columnX, headerY, best3Width, size.Height);
+				columnX += best3Width;
+				Rectangle lineRect = new Rectangle(e.MarginBounds.Left, headerY, columnX, size.Height);
 				StringFormat stringFormat = new StringFormat();
 				stringFormat.Alignment = StringAlignment.Near;
 				StringFormat stringFormat2 = new StringFormat();
 				stringFormat2.Alignment = StringAlignment.Far;
-				e.Graphics.DrawString("ID", font, Brushes.Black, rectangle, stringFormat);
-				e.Graphics.DrawString("Name", font, Brushes.Black, rectangle2, stringFormat);
-				e.Graphics.DrawString("Lap", font, Brushes.Black, rectangle3, stringFormat2);
-				e.Graphics.DrawString("Time1", font, Brushes.Black, rectangle4, stringFormat2);
-				e.Graphics.DrawString("Time2", font, Brushes.Black, rectangle5, stringFormat2);
-				e.Graphics.DrawString("Time3", font, Brushes.Black, rectangle6, stringFormat2);
-				e.Graphics.DrawLine(pen, rectangle7.Left, rectangle7.Bottom, rectangle7.Right, rectangle7.Bottom);
-				int num4 = size.Height + num;
+				e.Graphics.DrawString("ID", font, Brushes.Black, noRect, stringFormat);
+				e.Graphics.DrawString("Name", font, Brushes.Black, nameRect, stringFormat);
+				e.Graphics.DrawString("Lap", font, Brushes.Black, lapRect, stringFormat2);
+				e.Graphics.DrawString("Time1", font, Brushes.Black, best1Rect, stringFormat2);
+				e.Graphics.DrawString("Time2", font, Brushes.Black, best2Rect, stringFormat2);
+				e.Graphics.DrawString("Time3", font, Brushes.Black, best3Rect, stringFormat2);
+				e.Graphics.DrawLine(pen, lineRect.Left, lineRect.Bottom, lineRect.Right, lineRect.Bottom);
+				int rowY = size.Height + headerY;
 				// This is the number of rows that fit below the header on the current page. The
 				// loop resumes at printRownum, and HasMorePages asks for another page while rows
 				// remain.
-				int num5 = (e.MarginBounds.Bottom - num4) / size.Height;
-				for (int i = 0; i < num5 && printRownum < printList.Length; i++) {
-					num4 = (i + 1) * size.Height + num;
-					rectangle7.Y = num4;
-					rectangle.Y = num4;
-					rectangle2.Y = num4;
-					rectangle3.Y = num4;
-					rectangle4.Y = num4;
-					rectangle5.Y = num4;
-					rectangle6.Y = num4;
+				int rowsPerPage = (e.MarginBounds.Bottom - rowY) / size.Height;
+				for (int i = 0; i < rowsPerPage && printRownum < printList.Length; i++) {
+					rowY = (i + 1) * size.Height + headerY;
+					lineRect.Y = rowY;
+					noRect.Y = rowY;
+					nameRect.Y = rowY;
+					lapRect.Y = rowY;
+					best1Rect.Y = rowY;
+					best2Rect.Y = rowY;
+					best3Rect.Y = rowY;
 					DataRow dataRow = printList[printRownum];
-					string text = (string)dataRow["no"];
-					string text2 = (string)dataRow["name"];
-					string text3 = "";
-					string text4 = "";
-					string text5 = "";
-					string text6 = "";
+					string noText = (string)dataRow["no"];
+					string nameText = (string)dataRow["name"];
+					string lapText = "";
+					string best1Text = "";
+					string best2Text = "";
+					string best3Text = "";
 					if (dataRow["lap"] != DBNull.Value) {
-						text3 = ((int)dataRow["lap"]).ToString();
+						lapText = ((int)dataRow["lap"]).ToString();
 					}
 					if (dataRow["bast"] != DBNull.Value) {
-						text4 = ((double)dataRow["bast"]).ToString("0.000");
+						best1Text = ((double)dataRow["bast"]).ToString("0.000");
 					}
 					if (dataRow["bast2"] != DBNull.Value) {
-						text5 = ((double)dataRow["bast2"]).ToString("0.000");
+						best2Text = ((double)dataRow["bast2"]).ToString("0.000");
 					}
 					if (dataRow["bast3"] != DBNull.Value) {
-						text6 = ((double)dataRow["bast3"]).ToString("0.000");
+						best3Text = ((double)dataRow["bast3"]).ToString("0.000");
 					}
-					e.Graphics.DrawString(text, font, Brushes.Black, rectangle, stringFormat);
-					e.Graphics.DrawString(text2, font, Brushes.Black, rectangle2, stringFormat);
-					e.Graphics.DrawString(text3, font, Brushes.Black, rectangle3, stringFormat2);
-					e.Graphics.DrawString(text4, font, Brushes.Black, rectangle4, stringFormat2);
-					e.Graphics.DrawString(text5, font, Brushes.Black, rectangle5, stringFormat2);
-					e.Graphics.DrawString(text6, font, Brushes.Black, rectangle6, stringFormat2);
-					rectangle7.Height = size.Height;
-					e.Graphics.DrawLine(pen, rectangle7.Left, rectangle7.Bottom, rectangle7.Right, rectangle7.Bottom);
+					e.Graphics.DrawString(noText, font, Brushes.Black, noRect, stringFormat);
+					e.Graphics.DrawString(nameText, font, Brushes.Black, nameRect, stringFormat);
+					e.Graphics.DrawString(lapText, font, Brushes.Black, lapRect, stringFormat2);
+					e.Graphics.DrawString(best1Text, font, Brushes.Black, best1Rect, stringFormat2);
+					e.Graphics.DrawString(best2Text, font, Brushes.Black, best2Rect, stringFormat2);
+					e.Graphics.DrawString(best3Text, font, Brushes.Black, best3Rect, stringFormat2);
+					lineRect.Height = size.Height;
+					e.Graphics.DrawLine(pen, lineRect.Left, lineRect.Bottom, lineRect.Right, lineRect.Bottom);
 					printRownum++;
 				}
 				if (printRownum < printList.Length) {
@@ -672,14 +668,14 @@ namespace QuasaTo {
 		}
 
 		private int printTitle(PrintPageEventArgs e) {
-			string text = DateTime.Now.ToString("yyyy年 MM月 dd日 HH:mm:ss") + " フリー走行 Page[" + printPage.ToString() + "]";
+			string title = DateTime.Now.ToString("yyyy年 MM月 dd日 HH:mm:ss") + " フリー走行 Page[" + printPage.ToString() + "]";
 			Font font = new Font("ＭＳ 明朝", 16f);
-			e.Graphics.DrawString(text, font, Brushes.Black, (float)e.MarginBounds.Left, e.MarginBounds.Top, new StringFormat());
-			Size size = TextRenderer.MeasureText(text, font);
-			int num = e.MarginBounds.Top + size.Height;
+			e.Graphics.DrawString(title, font, Brushes.Black, (float)e.MarginBounds.Left, e.MarginBounds.Top, new StringFormat());
+			Size size = TextRenderer.MeasureText(title, font);
+			int underlineY = e.MarginBounds.Top + size.Height;
 			Pen pen = new Pen(Color.Black, 3f);
-			e.Graphics.DrawLine(pen, e.MarginBounds.Left, num, e.MarginBounds.Right, num);
-			return num;
+			e.Graphics.DrawLine(pen, e.MarginBounds.Left, underlineY, e.MarginBounds.Right, underlineY);
+			return underlineY;
 		}
 
 		public void exportCsv(string filename) {
@@ -688,29 +684,28 @@ namespace QuasaTo {
 			// The header line uses a 12-hour clock with no AM/PM, unlike the 24-hour print title.
 			stringBuilder.Append(DateTime.Now.ToString("yyyy年 MM月 dd日 hh:mm") + " フリー走行").AppendLine();
 			stringBuilder.AppendFormat("No,Name,Lap,Time1,Time2,Time3").AppendLine();
-			DataRow[] array = printList;
-			foreach (DataRow dataRow in array) {
-				string arg = (string)dataRow["no"];
-				string arg2 = (string)dataRow["name"];
-				string arg3 = "";
-				string arg4 = "";
-				string arg5 = "";
-				string arg6 = "";
+			foreach (DataRow dataRow in printList) {
+				string noText = (string)dataRow["no"];
+				string nameText = (string)dataRow["name"];
+				string lapText = "";
+				string best1Text = "";
+				string best2Text = "";
+				string best3Text = "";
 				if (dataRow["lap"] != DBNull.Value) {
-					arg3 = ((int)dataRow["lap"]).ToString();
+					lapText = ((int)dataRow["lap"]).ToString();
 				}
 				if (dataRow["bast"] != DBNull.Value) {
-					arg4 = ((double)dataRow["bast"]).ToString("0.000");
+					best1Text = ((double)dataRow["bast"]).ToString("0.000");
 				}
 				if (dataRow["bast2"] != DBNull.Value) {
-					arg5 = ((double)dataRow["bast2"]).ToString("0.000");
+					best2Text = ((double)dataRow["bast2"]).ToString("0.000");
 				}
 				if (dataRow["bast3"] != DBNull.Value) {
-					arg6 = ((double)dataRow["bast3"]).ToString("0.000");
+					best3Text = ((double)dataRow["bast3"]).ToString("0.000");
 				}
 				// Only the name is quoted, so commas in a name do not split the column. Quotes
 				// inside a name are not escaped.
-				stringBuilder.AppendFormat("{0},\"{1}\",{2},{3},{4},{5}", arg, arg2, arg3, arg4, arg5, arg6).AppendLine();
+				stringBuilder.AppendFormat("{0},\"{1}\",{2},{3},{4},{5}", noText, nameText, lapText, best1Text, best2Text, best3Text).AppendLine();
 			}
 			// The file is written in Shift_JIS so the Japanese header and names keep their
 			// encoding; the file is overwritten, not appended to.
@@ -748,12 +743,12 @@ namespace QuasaTo {
 		protected virtual void postLapDatas(object sender) {
 			try {
 				List<string> list = new List<string>();
-				DataRow[] array = freeTableDao.SelectDataBast();
-				foreach (DataRow dataRow in array) {
-					string text = (string)dataRow["tagid"];
+				DataRow[] entryRows = freeTableDao.SelectDataBast();
+				foreach (DataRow dataRow in entryRows) {
+					string tagid = (string)dataRow["tagid"];
 					DateTime uT = (DateTime)dataRow["time"];
-					if (threadColtrol.CommonData.GetTag2Name(text) != null) {
-						list.Add(text);
+					if (threadColtrol.CommonData.GetTag2Name(tagid) != null) {
+						list.Add(tagid);
 					}
 				}
 				if (list.Count <= 0) {
