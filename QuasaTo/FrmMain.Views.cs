@@ -71,6 +71,23 @@ namespace QuasaTo
         }
 
         /// <summary>
+        /// Adds a car's last lap to its recent laps once per lap, however often the grid is
+        /// refreshed. A lap more than 30% slower than the overall average is dropped as an
+        /// outlier. For example, with an average of 10.0 s a 13.5 s lap is skipped and a 12.9 s
+        /// lap is kept. Faster laps are always kept.
+        /// </summary>
+        private void sampleRecentLap(LinkedList<double> list, int lap, double lasttime, double ave)
+        {
+            int sampledLap;
+            if ((!sampledLapMap.TryGetValue(list, out sampledLap) || sampledLap != lap)
+                && ((lasttime - ave) < (ave * 0.3)))
+            {
+                list.AddLast(lasttime);
+            }
+            sampledLapMap[list] = lap;
+        }
+
+        /// <summary>
         /// Rebuilds the three standings grids (type 2, type 4 and type 10) from raceDataTable. In
         /// mode 1 it also estimates each car's final lap count from a rolling average of its recent
         /// laps, then renumbers the rows by position.
@@ -159,17 +176,7 @@ namespace QuasaTo
                                     entry5LapMap2.Add(key, list);
                                 }
 
-                                // A lap more than 30% slower than the overall average is dropped
-                                // as an outlier. For example, with an average of 10.0 s a 13.5 s
-                                // lap is skipped and a 12.9 s lap is kept. Faster laps are always
-                                // kept.
-                                int sampledLap;
-                                if ((!sampledLapMap.TryGetValue(list, out sampledLap) || sampledLap != (int)lap)
-                                    && ((lasttime - _ave) < (_ave * 0.3)))
-                                {
-                                    list.AddLast(lasttime);
-                                }
-                                sampledLapMap[list] = (int)lap;
+                                sampleRecentLap(list, (int)lap, lasttime, _ave);
 
                                 // The list is capped at the five newest accepted samples.
                                 if (list.Count > 5)
@@ -235,13 +242,7 @@ namespace QuasaTo
                                     entry5LapMap4.Add(key, list);
                                 }
 
-                                int sampledLap;
-                                if ((!sampledLapMap.TryGetValue(list, out sampledLap) || sampledLap != (int)lap)
-                                    && ((lasttime - _ave) < (_ave * 0.3)))
-                                {
-                                    list.AddLast(lasttime);
-                                }
-                                sampledLapMap[list] = (int)lap;
+                                sampleRecentLap(list, (int)lap, lasttime, _ave);
 
                                 if (list.Count > 5)
                                 {
@@ -314,13 +315,7 @@ namespace QuasaTo
                                     entry5LapMap10.Add(key, list);
                                 }
 
-                                int sampledLap;
-                                if ((!sampledLapMap.TryGetValue(list, out sampledLap) || sampledLap != (int)lap)
-                                    && ((lasttime - _ave) < (_ave * 0.3)))
-                                {
-                                    list.AddLast(lasttime);
-                                }
-                                sampledLapMap[list] = (int)lap;
+                                sampleRecentLap(list, (int)lap, lasttime, _ave);
 
                                 if (list.Count > 5)
                                 {
