@@ -502,7 +502,8 @@ namespace QuasaTo
 
             foreach (LapBean lap in lapData)
             {
-                if (laplastnum == 0)
+                // A run ends at its newest lap within the interval; a break lap ends none.
+                if (laplastnum == 0 && lap.Time <= intervalTime)
                 {
                     laplastnum = lap.Lap;
                 }

@@ -933,7 +933,17 @@ namespace QuasaTo
 
         public bool IsEntryId(string entryId)
         {
-            // Always returns false regardless of the argument.
+            // Whether a car in the car list holds this entry id.
+            lock (carNames)
+            {
+                foreach (Tag2Name tag2Name in carNames.Values)
+                {
+                    if (entryId.Equals(tag2Name.EntryId))
+                    {
+                        return (true);
+                    }
+                }
+            }
             return (false);
         }
 

@@ -681,8 +681,7 @@ namespace QuasaTo {
 		public void exportCsv(string filename) {
 			printList = freeTableDao.SelectDataBast();
 			StringBuilder stringBuilder = new StringBuilder();
-			// The header line uses a 12-hour clock with no AM/PM, unlike the 24-hour print title.
-			stringBuilder.Append(DateTime.Now.ToString("yyyy年 MM月 dd日 hh:mm") + " フリー走行").AppendLine();
+			stringBuilder.Append(DateTime.Now.ToString("yyyy年 MM月 dd日 HH:mm") + " フリー走行").AppendLine();
 			stringBuilder.AppendFormat("No,Name,Lap,Time1,Time2,Time3").AppendLine();
 			foreach (DataRow dataRow in printList) {
 				string noText = (string)dataRow["no"];

@@ -105,8 +105,6 @@ namespace QuasaTo
 			raceConfig.BbsConfig.CourseTimeSound = this.txtBBSCBastWav.Text;
 			raceConfig.BbsConfig.OnBastLapSound = this.chkBBSBastWav.Checked;
 			raceConfig.BbsConfig.OnCourseTimeSound = this.chkBBSCBastWav.Checked;
-			// numMonitorDelTime feeds both BbsConfig.EntryDelTime and MonitorConfig.EntryTimedel
-			// further down, so the two settings always receive the same value.
 			raceConfig.BbsConfig.EntryDelTime = (int)this.numMonitorDelTime.Value;
 			raceConfig.BbsConfig.OnEntryDel = this.chkBBSDel.Checked;
 			raceConfig.BbsConfig.FreeAveLapCount = (int)this.numFreeAveLapCount.Value;
@@ -376,9 +374,7 @@ namespace QuasaTo
 			raceConfig.StakerCallConfig.CallSountFlg = this.radStaggerSignal.Checked;
 			raceConfig.MonitorConfig.MonitorNo = this.cmbSelectMonitor.SelectedIndex;
 			raceConfig.MonitorConfig.BEntryTimedel = this.chkMonitorDel.Checked;
-			// Same control as BbsConfig.EntryDelTime above; the checkbox differs (chkMonitorDel
-			// here, chkBBSDel there).
-			raceConfig.MonitorConfig.EntryTimedel = (int)this.numMonitorDelTime.Value;
+			raceConfig.MonitorConfig.EntryTimedel = (int)this.numericUpDown2.Value;
 			raceConfig.MonitorConfig.SortIndex = this.cmbMonitorSort.SelectedIndex;
 			raceConfig.MonitorConfig.FreeHeaderFontSize = (int)this.numSubFontHeaders.Value;
 			raceConfig.MonitorConfig.FreeRowFontSize = (int)this.numSubFontRows.Value;

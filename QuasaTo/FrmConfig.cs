@@ -198,8 +198,6 @@ namespace QuasaTo
                 this.txtBBSCBastWav.Text = raceConfig.BbsConfig.CourseTimeSound;
                 this.chkBBSBastWav.Checked = raceConfig.BbsConfig.OnBastLapSound;
                 this.chkBBSCBastWav.Checked = raceConfig.BbsConfig.OnCourseTimeSound;
-                // This control is set again from MonitorConfig.EntryTimedel in a later block. When
-                // that later assignment succeeds, its value is the one left on screen.
                 this.numMonitorDelTime.Value = (decimal)raceConfig.BbsConfig.EntryDelTime;
                 this.chkBBSDel.Checked = raceConfig.BbsConfig.OnEntryDel;
                 this.numFreeAveLapCount.Value = (decimal)raceConfig.BbsConfig.FreeAveLapCount;
@@ -559,9 +557,7 @@ namespace QuasaTo
                 // the first display.
                 this.cmbSelectMonitor.SelectedIndex = raceConfig.MonitorConfig.MonitorNo;
                 this.chkMonitorDel.Checked = raceConfig.MonitorConfig.BEntryTimedel;
-                // This overwrites the value set earlier from BbsConfig.EntryDelTime, because both
-                // assignments target numMonitorDelTime.
-                this.numMonitorDelTime.Value = (decimal)raceConfig.MonitorConfig.EntryTimedel;
+                this.numericUpDown2.Value = (decimal)raceConfig.MonitorConfig.EntryTimedel;
                 this.cmbMonitorSort.SelectedIndex = raceConfig.MonitorConfig.SortIndex;
                 this.numSubFontHeaders.Value = (decimal)raceConfig.MonitorConfig.FreeHeaderFontSize;
                 this.numSubFontRows.Value = (decimal)raceConfig.MonitorConfig.FreeRowFontSize;

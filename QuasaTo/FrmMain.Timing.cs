@@ -196,7 +196,6 @@ namespace QuasaTo
                 btnStop.Enabled = false;
                 this.btnRaceConfig.Enabled = true;
                 btnEntry.Enabled = true;
-                this.btnResultCopy.Enabled = true;
                 this.btnHistory.Enabled = true;
                 this.cmbMode.Enabled = true;
                 this.numRaceTime.Enabled = true;
@@ -679,9 +678,10 @@ namespace QuasaTo
         /// </summary>
         private void icTagThred_StartEvent()
         {
-            // Invoke blocks the tag thread until the status label has changed, so the label
-            // matches the thread's state before the thread goes on.
-            Invoke(new ICTagThred.ICTagEventDelegate(FrmMain_ICTagStartEvent));
+            // Raised on a race mode's timer thread, which may hold the mode's lock that a stop on
+            // the UI thread waits for. BeginInvoke queues the label change without making it wait;
+            // the stop is queued too, so it always follows the start.
+            BeginInvoke(new ICTagThred.ICTagEventDelegate(FrmMain_ICTagStartEvent));
         }
 
         /// <summary>
@@ -689,7 +689,7 @@ namespace QuasaTo
         /// </summary>
         private void icTagThred_StopEvent()
         {
-            Invoke(new ICTagThred.ICTagEventDelegate(FrmMain_ICTagStopEvent));
+            BeginInvoke(new ICTagThred.ICTagEventDelegate(FrmMain_ICTagStopEvent));
         }
 
 
@@ -863,10 +863,10 @@ namespace QuasaTo
                     }
                     else
                     {
-                        // In lap-count mode the remaining lap count is carried in the Seconds part
-                        // of the TimeSpan: 5 laps left shows "残り05周".
+                        // In lap-count mode the remaining lap count is carried as the TimeSpan's
+                        // whole seconds: 5 laps left shows "残り05周", 74 "残り74周".
                         StringBuilder sbRemainTime = new StringBuilder();
-                        sbRemainTime.AppendFormat("残り{0}周", time.Seconds.ToString("00"));
+                        sbRemainTime.AppendFormat("残り{0}周", ((int)time.TotalSeconds).ToString("00"));
                         this.textBox1.Text = sbRemainTime.ToString();
 
                         if (this.frmBbs != null)

@@ -129,14 +129,7 @@ namespace QuasaTo
                     // The other modes rank by the bast columns first, with laps only as a
                     // tie-breaker, so this order is not a lap-count race order.
                     dv3.Sort = "bast,bast2,bast3,lap desc,entry";
-                    DataTable ranked = dv3.ToTable();
-                    // Cars with no best lap yet move below the others, keeping their order.
-                    foreach (DataRow row in ranked.Select("bast is null"))
-                    {
-                        ranked.ImportRow(row);
-                        ranked.Rows.Remove(row);
-                    }
-                    traning10DataGridView.DataSource = ranked;
+                    traning10DataGridView.DataSource = RaceTableDAO.NoBestLast(dv3);
                 }
                 //-------------------------------
                 int no = 1;

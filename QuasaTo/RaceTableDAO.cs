@@ -135,6 +135,21 @@ namespace QuasaTo
             return raceTable.Select("type = " + type, "lap desc").OrderBy(r => bastKey(r["bast"])).ThenBy(r => bastKey(r["bast2"])).ThenBy(r => bastKey(r["bast3"])).ToArray();
         }
 
+        /// <summary>
+        /// The view's rows as a table in the view's order, with the cars that have no best lap yet
+        /// moved below the others, keeping their order.
+        /// </summary>
+        public static DataTable NoBestLast(DataView view)
+        {
+            DataTable ranked = view.ToTable();
+            foreach (DataRow row in ranked.Select("bast is null"))
+            {
+                ranked.ImportRow(row);
+                ranked.Rows.Remove(row);
+            }
+            return ranked;
+        }
+
         private static double bastKey(object value)
         {
             return value == DBNull.Value ? double.MaxValue : (double)value;

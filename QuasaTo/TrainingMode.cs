@@ -525,9 +525,9 @@ namespace QuasaTo
                         else
                         {
                             TimeSpan nowtime = DateTime.Now.Subtract(this.startTime);
-                            // With AnTime24Nop on, the lap readout is skipped when the elapsed
-                            // minute, rounded up, is 2 or 4.
-                            switch ((int)Math.Ceiling(nowtime.TotalMinutes))
+                            // With AnTime24Nop on, the lap readout is skipped when the whole
+                            // minutes elapsed are 2 or 4.
+                            switch ((int)Math.Floor(nowtime.TotalMinutes))
                             {
                                 case 2:
                                 case 4:

@@ -549,6 +549,11 @@ namespace QuasaTo
         TimeSpan tsp = new TimeSpan(0,0,ish);
         this.ownerFrom.Invoke(new TimerDelegate(this.TimerEvent), mode, tsp);
       }
+      //拡張BBS
+      if (raceConfig.ExtBBSConfig.ExtBbsOn)
+      {
+        this.SendExtBBS(new TimeSpan(0, 0, ish));
+      }
       TimeSpan span = DateTime.Now.Subtract(this.startTime);
       // The start light is cleared during seconds 2 and 3 after the green signal. span.Seconds is
       // the seconds part of the time, so the same clear also repeats every minute.
@@ -907,9 +912,15 @@ namespace QuasaTo
 
               if(row["avetime"]!=System.DBNull.Value){
                 // The average is stored over lap-1 laps, because the first pass has no lap time of
-                // its own. With lap equal to 1 this divides by zero.
-                double ave = (double)row["avetime"] / (lap - 1);
-                row["ave"]=ave;
+                // its own. With one lap or fewer the average is cleared.
+                if (lap - 1 > 0)
+                {
+                  row["ave"] = (double)row["avetime"] / (lap - 1);
+                }
+                else
+                {
+                  row["ave"] = System.DBNull.Value;
+                }
               }
 
               // The edited list replaces the stored one and is saved at once, so the file matches
@@ -940,7 +951,7 @@ namespace QuasaTo
     protected override int printTitle(PrintPageEventArgs e)
     {
       //header
-      String text = DateTime.Now.ToString("yyyy年 MM月 dd日 hh:mm:ss") + " " + raceDataProp.PrintTitle + " " + raceDataProp.RaceTime.ToString() + "周レース" + " Page[" + printPage.ToString() + "]";
+      String text = DateTime.Now.ToString("yyyy年 MM月 dd日 HH:mm:ss") + " " + raceDataProp.PrintTitle + " " + raceDataProp.RaceTime.ToString() + "周レース" + " Page[" + printPage.ToString() + "]";
 
       Font headerFont = new System.Drawing.Font("ＭＳ 明朝", 16);
 

@@ -799,7 +799,7 @@ namespace QuasaTo
                     {
                         // The lap count comes from the last entry of the edited list. lap2 is
                         // cleared and lap3 is set equal to lap. The average divides avetime by lap
-                        // - 1, so a list ending at lap 1 divides by zero.
+                        // - 1, and is cleared for a list ending at lap 1.
                         if (((string)r["tagid"]).Equals(tagid))
                         {
                             r["lap"] = laps[laps.Count - 1].Lap;
@@ -808,8 +808,15 @@ namespace QuasaTo
                             if(r["avetime"] != DBNull.Value){
                                 double _avetime = (double)r["avetime"];
                                 int lap = (int)r["lap"];
-                                double ave = _avetime / (lap - 1);
-                                r["ave"] = ave;
+                                if (lap - 1 > 0)
+                                {
+                                    double ave = _avetime / (lap - 1);
+                                    r["ave"] = ave;
+                                }
+                                else
+                                {
+                                    r["ave"] = DBNull.Value;
+                                }
                             }
                             entryLaps[tagid] = laps;
 

@@ -656,9 +656,9 @@ namespace QuasaTo
                         else
                         {
                             // With AnTime24Nop set, lap standings are not read out when the
-                            // rounded-up elapsed minute is 2 or 4.
+                            // whole minutes elapsed are 2 or 4.
                             TimeSpan elapsed = DateTime.Now.Subtract(startTime);
-                            int elapsedMin = (int)Math.Ceiling(elapsed.TotalMinutes);
+                            int elapsedMin = (int)Math.Floor(elapsed.TotalMinutes);
                             if (elapsedMin != 2 && elapsedMin != 4)
                             {
                                 PlayAnLapTime();

@@ -422,12 +422,14 @@ namespace QuasaTo
                         raceLapView = new DataView(raceDataTable);
                         this.raceDataGridView.DataSource = raceLapView;
                     }
-                    // Mode 4 ranks by best laps; other modes rank by laps, most first, then the
-                    // earlier total time, then entry. Both show only type 10 rows.
+                    // Mode 4 ranks by best laps, cars with none yet last, as on the main grid; other
+                    // modes rank by laps, most first, then the earlier total time, then entry. Both
+                    // show only type 10 rows.
                     if (mode == 4)
                     {
                         raceLapView.RowFilter = "type = 10";
                         raceLapView.Sort = "bast,bast2,bast3,lap desc,entry";
+                        this.raceDataGridView.DataSource = RaceTableDAO.NoBestLast(raceLapView);
                     }
                     else
                     {

@@ -421,12 +421,12 @@ namespace QuasaTo.RaceResult
                 e.Cancel = true;
                 return;
             }
-            // Round 0 prints an overall table. BestLap and Normal use the lap and time table, and
+            // Round 0 prints an overall table. BestLap and BestTime use the lap and time table, and
             // every other mode uses the points table with two lines per entry.
             if (this.printResultCtrl.Round == 0)
             {
                 if (this.printResultCtrl.RaceMode == RaceModeEnum.BestLap
-                    || this.printResultCtrl.RaceMode == RaceModeEnum.Normal)
+                    || this.printResultCtrl.RaceMode == RaceModeEnum.BestTime)
                 {
                     // 合計印刷　ベストラップ
                     PrintTotalPage(sender, e);
@@ -831,7 +831,7 @@ namespace QuasaTo.RaceResult
                 e.MarginBounds.Width,
                 rowSize.Height);
 
-            // Only BestLap is labelled best lap here. Normal, the other mode that reaches this
+            // Only BestLap is labelled best lap here. BestTime, the other mode that reaches this
             // table, is labelled best time.
             if (this.printResultCtrl.RaceMode == RaceModeEnum.BestLap)
             {
