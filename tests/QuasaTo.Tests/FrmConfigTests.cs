@@ -40,6 +40,8 @@ namespace QuasaTo.Tests
             config.ArcConfig2.AmbModeEntry[1].Name = "Blue";
             config.BbsConfig.ClassCategory.Add("GT");
             config.BbsConfig.LapSoundVol = -50;
+            // The サブモニタ tab's delete time is a setting apart from the フリー走行 tab's.
+            config.MonitorConfig.EntryTimedel = 20;
             string before = Xml(config);
 
             using (FrmConfig form = new FrmConfig())

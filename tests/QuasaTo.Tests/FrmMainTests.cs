@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -69,6 +70,61 @@ namespace QuasaTo.Tests
             finally
             {
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void AFailedStartInFreeRunLeavesResultCopyOff()
+        {
+            FrmMain form = Open(null);
+            string error = null;
+            try
+            {
+                // No reader: the start fails with a message box.
+                Type box = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+                Action<Form> close = f =>
+                {
+                    error = f.Text;
+                    f.Close();
+                };
+                typeof(Ui).GetMethod("WhenShown").MakeGenericMethod(box).Invoke(null, new object[] { close });
+                Find<Button>(form, "btnStart").PerformClick();
+
+                Assert.Equal("計測開始エラー", error);
+                Assert.True(Find<Button>(form, "btnStart").Enabled);
+                Assert.False(Find<Button>(form, "btnResultCopy").Enabled);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FreeRunNumbersSkipTheEntryNumberOfAListedCar()
+        {
+            new CommonData().UpdateCarName("L1", "Listed", "23", null, null, null);
+            string device = Path.GetTempFileName();
+            FrmMain form = Open(device);
+            try
+            {
+                Find<Button>(form, "btnStart").PerformClick();
+                Feed(form, device, "N1,0 N2,0 L1,0");
+                DataGridView grid = Find<DataGridView>(form, "freeRunDataGridView");
+                Wait.Until(() => grid.Rows.Count == 3);
+                string[] numbers = grid.Rows.Cast<DataGridViewRow>().Select(r => (DataRowView)r.DataBoundItem).OrderBy(r => r["tagid"]).Select(r => (string)r["no"]).ToArray();
+
+                // N1 gets 22, the first free number; N2 the next that no listed car holds.
+                Assert.Equal("23", numbers[0]);
+                Assert.Equal("22", numbers[1]);
+                Assert.Equal(3, numbers.Distinct().Count());
+            }
+            finally
+            {
+                form.Close();
+                new CommonData().DeleteCarName("L1");
+                Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                File.Delete(device);
             }
         }
 
@@ -169,6 +225,8 @@ namespace QuasaTo.Tests
                     .ToArray();
                 string[] lines = File.ReadAllLines(csv, Encoding.GetEncoding("shift_jis"));
                 Assert.Equal(3, rows.Length);
+                // The title's time of day is on a 24-hour clock.
+                Assert.InRange(DateTime.Now - DateTime.ParseExact(lines[0].Substring(0, 19), "yyyy年 MM月 dd日 HH:mm", null), TimeSpan.Zero, TimeSpan.FromMinutes(2));
                 Assert.Equal("No,Name,Lap,Time1,Time2,Time3", lines[1]);
                 Assert.Equal(rows, lines.Skip(2));
             }

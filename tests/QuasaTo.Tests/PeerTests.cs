@@ -148,6 +148,44 @@ namespace QuasaTo.Tests
         }
 
         [Fact]
+        public void TheLapRaceShowsTheLapsLeftAndSendsTheBoardItsStandings()
+        {
+            string row = null;
+            string left = null;
+            using (UdpClient board = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                board.Client.ReceiveTimeout = 5000;
+                RaceConfig config = RaceModeTests.ShortRace(75);
+                config.ExtBBSConfig.ExtBbsOn = true;
+                config.ExtBBSConfig.ExtBbsType = 0;
+                config.ExtBBSConfig.ExtBbsIPAdress = "127.0.0.1";
+                config.ExtBBSConfig.ExtBbsPort = ((IPEndPoint)board.Client.LocalEndPoint).Port;
+                // The first crossing is lap 1, so A's second pass leaves 73 laps.
+                RaceModeTests.Race(config, 3, "trainingMode2", new[] { "A", "B" }, new[] { "A,500 B,600", "A,1700" },
+                    r => r.Any(x => 2.Equals(x["lap"])),
+                    form =>
+                    {
+                        TextBox time = Find<TextBox>(form, "textBox1");
+                        Wait.Until(() => time.Text == "残り73周");
+                        left = time.Text;
+                        // Read while the window answers: the race's timer waits on it each tick.
+                        IPEndPoint from = null;
+                        Wait.Until(() =>
+                        {
+                            while (board.Available > 0 && (row == null || !row.Contains("lap= 2")))
+                            {
+                                row = BoardDecoder.Decode(board.Receive(ref from));
+                            }
+                            return row != null && row.Contains("lap= 2");
+                        });
+                    });
+            }
+
+            Assert.Equal("残り73周", left);
+            Assert.StartsWith("row pos=01 no= 1 lap= 2", row);
+        }
+
+        [Fact]
         public void BoardPacketsCarryTheRowsAndTheirChecksum()
         {
             using (UdpClient board = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
@@ -168,25 +206,22 @@ namespace QuasaTo.Tests
             }
         }
 
-        [Fact]
-        public void RemoteClientGetsTheFreeRunTable()
+        /// <summary>Asks the program's server once free run, with the server on, has the laps of the rounds fed.</summary>
+        private static XmlDocument AskAfterFreeRun(string request, int laps, params string[] rounds)
         {
             string device = Path.GetTempFileName();
             RaceConfig config = new RaceConfig();
             config.RemoteConfig.Enable = true;
             FrmMain form = FrmMainTests.Open(device, config);
-            XmlDocument answer;
             try
             {
                 Find<Button>(form, "btnStart").PerformClick();
-                File.AppendAllText(device, "R1,0,1\n");
+                FrmMainTests.Feed(form, device, rounds);
                 DataGridView grid = Find<DataGridView>(form, "freeRunDataGridView");
-                Wait.Until(() => grid.Rows.Count == 1);
-                File.AppendAllText(device, "R1,1234,1\n");
-                Wait.Until(() => 1.Equals(grid.Rows[0].Cells["lapDataGridViewTextBoxColumn1"].Value));
-
-                answer = Ask("FreeLaplist");
+                Wait.Until(() => Laps(grid) == laps);
+                XmlDocument answer = Ask(request);
                 Find<Button>(form, "btnStop").PerformClick();
+                return answer;
             }
             finally
             {
@@ -194,11 +229,27 @@ namespace QuasaTo.Tests
                 Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
                 File.Delete(device);
             }
+        }
+
+        [Fact]
+        public void RemoteClientGetsTheFreeRunTable()
+        {
+            XmlDocument answer = AskAfterFreeRun("FreeLaplist", 1, "R1,0", "R1,1234");
 
             XmlElement entry = (XmlElement)answer.SelectSingleNode("/entrys/entry");
             Assert.Equal("R1", entry.GetAttribute("tagid"));
             Assert.Equal("1", entry.GetAttribute("lap"));
             Assert.Equal("12.340", entry.GetAttribute("bast"));
+        }
+
+        [Fact]
+        public void RemoteLapSetsEndBeforeABreakLap()
+        {
+            // Three laps of 10 s, then a break of 370 s, longer than the 300 s the request leaves as default.
+            XmlDocument answer = AskAfterFreeRun("FreeLapSet?tagid=S1", 4, "S1,0", "S1,1000", "S1,2000", "S1,3000", "S1,40000");
+
+            XmlElement set = (XmlElement)Assert.Single(answer.SelectNodes("/entrys/entry").Cast<XmlNode>());
+            Assert.Equal(new[] { "1", "3", "3" }, new[] { set.GetAttribute("startlap"), set.GetAttribute("endlap"), set.GetAttribute("lap") });
         }
 
         [Fact]

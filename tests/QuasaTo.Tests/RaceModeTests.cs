@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static QuasaTo.Tests.Ui;
@@ -196,14 +197,146 @@ namespace QuasaTo.Tests
         }
 
         [Fact]
+        public void AStopDuringTheStartHoldIsTakenWhenTheHoldEnds()
+        {
+            RaceConfig config = ShortRace(1);
+            config.StartRoundTime = 3;
+            string device = Path.GetTempFileName();
+            FrmMain form = FrmMainTests.Open(device, config);
+            bool held = false;
+            bool taken = false;
+            try
+            {
+                Find<ComboBox>(form, "cmbMode").SelectedIndex = 1;
+                object mode = typeof(FrmMain).GetField("trainingMode", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                typeof(TrainingBase).GetMethod("SetEntryData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mode, new object[] { 1, new ICTagData { Id = "A", Name = "A" } });
+                object lockObj = typeof(TrainingBase).GetField("lockObj", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mode);
+                FieldInfo state = typeof(TrainingBase).GetField("mode", BindingFlags.Instance | BindingFlags.NonPublic);
+                // The hold after the countdown is random: a start whose hold went by unseen is made again.
+                for (int attempt = 0; attempt < 3 && !held; attempt++)
+                {
+                    Find<Button>(form, "btnStart").PerformClick();
+                    Wait.Until(() =>
+                    {
+                        if (!Monitor.TryEnter(lockObj))
+                        {
+                            return held = true;
+                        }
+                        Monitor.Exit(lockObj);
+                        return ModeEnum.DoRace.Equals(state.GetValue(mode));
+                    });
+                    if (held)
+                    {
+                        // The window waits for the mode's lock as 終了 does, answering nothing meanwhile.
+                        taken = Monitor.TryEnter(lockObj, 6000);
+                        if (taken)
+                        {
+                            Monitor.Exit(lockObj);
+                        }
+                        // The green signal's start event reaches the window.
+                        Wait.Until(() => Find<Label>(form, "lblStatus").Text == "計測中");
+                    }
+                    Find<Button>(form, "btnStop").PerformClick();
+                }
+                Wait.Until(() => Find<Label>(form, "lblStatus").Text == "計測停止");
+                Assert.Equal("計測停止", Find<Label>(form, "lblStatus").Text);
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("QUASATO_FTDI", null);
+                File.Delete(device);
+            }
+
+            Assert.True(held);
+            Assert.True(taken);
+        }
+
+        [Theory]
+        [InlineData(1, "trainingMode")]
+        [InlineData(5, "trainingModeStager")]
+        public void TheSkipBoxLeavesOutTheStandingsAtTwoAndFourMinutes(int modeIndex, string modeField)
+        {
+            RaceConfig config = ShortRace(6);
+            config.AnTime = true;
+            config.AnTimeLap = true;
+            config.AnTime24Nop = true;
+            StringWriter console = new StringWriter();
+            TextWriter stdout = Console.Out;
+            Console.SetOut(TextWriter.Synchronized(console));
+            try
+            {
+                Race(config, modeIndex, modeField, new[] { "A" }, new[] { "A,100" }, r => true, form =>
+                {
+                    object mode = typeof(FrmMain).GetField(modeField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    FieldInfo start = typeof(TrainingBase).GetField("startTime", BindingFlags.Instance | BindingFlags.NonPublic);
+                    FieldInfo calls = typeof(TrainingBase).GetField("timeCallMap", BindingFlags.Instance | BindingFlags.NonPublic);
+                    // Each whole minute run, by moving the start a minute back.
+                    for (int minute = 1; minute <= 4; minute++)
+                    {
+                        start.SetValue(mode, (DateTime)start.GetValue(mode) - TimeSpan.FromMinutes(1));
+                        Wait.Until(() => ((Dictionary<int, int>)calls.GetValue(mode)).ContainsKey((6 - minute) * 60));
+                    }
+                    Wait.Until(() => console.ToString().Contains(string.Format(config.RaceVoiceConfig.TimeCall1, 2)));
+                });
+            }
+            finally
+            {
+                Console.SetOut(stdout);
+            }
+
+            // Each minute's call, with the standings after it at 1 and 3 minutes.
+            string[] spoken = System.Text.RegularExpressions.Regex.Matches(console.ToString(), @"Speech \[.*\]: (.*)")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value.Trim())
+                .Select(s => s.EndsWith("、。") ? "standings" : s).ToArray();
+            Assert.Equal(new[] { "残り5分", "standings", "残り4分", "残り3分", "standings", "残り2分" }, spoken.Where(s => s.StartsWith("残り") || s == "standings"));
+        }
+
+        [Theory]
+        [InlineData(3, "trainingMode2")]
+        [InlineData(4, "trainingModeBest")]
+        public void ACarEditedDownToOneLapHasNoAverage(int modeIndex, string modeField)
+        {
+            DataRow[] rows = Race(ShortRace(3), modeIndex, modeField, new[] { "A" }, new[] { "A,500", "A,1700" },
+                r => 2.Equals(r[0]["lap"]),
+                form =>
+                {
+                    Find<Button>(form, "btnStop").PerformClick();
+                    Wait.Until(() => Find<Label>(form, "lblStatus").Text == "計測停止");
+                    WhenShown<FrmRacelap>(f =>
+                    {
+                        DataGridView laps = Find<DataGridView>(f, "dataGridView1");
+                        laps.CurrentCell = laps.Rows[0].Cells["colLap"];
+                        Raise(laps, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                        Find<Button>(f, "btnOK").PerformClick();
+                    });
+                    Raise(Find<DataGridView>(form, "traning10DataGridView"), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+                });
+
+            Assert.Equal(1, rows[0]["lap"]);
+            Assert.Equal(DBNull.Value, rows[0]["ave"]);
+        }
+
+        [Fact]
         public void BestLapPracticeRanksByBestLap()
         {
-            // D never passes, so it has no best lap and ranks last.
-            DataRow[] rows = Race(ShortRace(1), 4, "trainingModeBest", new[] { "A", "B", "C", "D" },
+            // D never passes, so it has no best lap and ranks last, also on the board (ディスプレイ1).
+            RaceConfig config = ShortRace(1);
+            config.MonitorConfig.MonitorNo = 2;
+            string[] board = null;
+            DataRow[] rows = Race(config, 4, "trainingModeBest", new[] { "A", "B", "C", "D" },
                 new[] { "A,500 B,600 C,700", "A,1800 B,1750 C,1950", "A,3000 B,6200 C,6300" },
-                r => r.Count(x => x["flg"].Equals(true)) == 2);
+                r => r.Count(x => x["flg"].Equals(true)) == 2,
+                form =>
+                {
+                    DataGridView grid = Find<DataGridView>(Application.OpenForms.OfType<frmBBS>().Single(), "raceDataGridView");
+                    Func<string[]> order = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)((DataRowView)r.DataBoundItem)["tagid"]).ToArray();
+                    Wait.Until(() => order().SequenceEqual(new[] { "B", "A", "C", "D" }));
+                    board = order();
+                });
 
             Assert.Equal(new[] { "B", "A", "C", "D" }, Column(rows, "tagid"));
+            Assert.Equal(new[] { "B", "A", "C", "D" }, board);
             Assert.Equal(new[] { "11.5", "12", "12.5", "" }, Column(rows, "bast"));
             Assert.Equal(13.0, rows[1]["bast2"]);
             // Only B and C passed after the minute.

@@ -185,6 +185,47 @@ namespace QuasaTo.Tests
         }
 
         [Fact]
+        public void OverallStandingsInBestTimePrintOnALineACarAsInBestLap()
+        {
+            RaceResults race = new RaceResults { RaceID = "race-print.xrdb", RaceName = "print" };
+            race.addRaceReslut(RaceModeEnum.BestTime, "round-1", Enumerable.Range(1, 100).Select(i => Result("C" + i, 10, 300 + i, 9 + i / 100.0)).ToList());
+            using (FrmRaceResult window = new FrmRaceResult(new RaceConfig()))
+            using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(850, 1100))
+            using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(page))
+            {
+                try
+                {
+                    window.Show();
+                    window.addRace(race);
+                    ComboBox ranking = Find<ComboBox>(window.GetResultControl()[0], "comboBox1");
+                    // The pages the overall standings take, as 順位印刷 prints them.
+                    Func<int, int> pages = index =>
+                    {
+                        ranking.SelectedIndex = index;
+                        window.PrintInit();
+                        int count = 0;
+                        System.Drawing.Printing.PrintPageEventArgs e;
+                        do
+                        {
+                            e = new System.Drawing.Printing.PrintPageEventArgs(graphics, new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+                            window.PrintPage(window, e);
+                            count++;
+                        }
+                        while (e.HasMorePages && count < 20);
+                        return count;
+                    };
+
+                    // ベストタイム, then ベストラップ: the same lap and time table.
+                    Assert.Equal(pages(1), pages(0));
+                }
+                finally
+                {
+                    race.delete();
+                }
+            }
+        }
+
+        [Fact]
         public void StandingsFollowTheRankingMode()
         {
             RaceResults race = new RaceResults();
