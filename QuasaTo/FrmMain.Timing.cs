@@ -678,7 +678,7 @@ namespace QuasaTo
         /// </summary>
         private void icTagThred_StartEvent()
         {
-            // Raised on a race mode's timer thread, which may hold the mode's lock that a stop on
+            // A race mode raises this on its timer thread, holding the mode's lock that a stop on
             // the UI thread waits for. BeginInvoke queues the label change without making it wait;
             // the stop is queued too, so it always follows the start.
             BeginInvoke(new ICTagThred.ICTagEventDelegate(FrmMain_ICTagStartEvent));
