@@ -420,11 +420,11 @@ namespace QuasaTo
                     if (raceLapView == null)
                     {
                         raceLapView = new DataView(raceDataTable);
-                        this.raceDataGridView.DataSource = raceLapView;
                     }
                     // Mode 4 ranks by best laps, cars with none yet last, as on the main grid; other
                     // modes rank by laps, most first, then the earlier total time, then entry. Both
-                    // show only type 10 rows.
+                    // show only type 10 rows. The grid is bound each tick to a copy, as the main
+                    // grids are, so a start that clears the laps never changes its rows under it.
                     if (mode == 4)
                     {
                         raceLapView.RowFilter = "type = 10";
@@ -435,7 +435,10 @@ namespace QuasaTo
                     {
                         raceLapView.RowFilter = "type = 10";
                         raceLapView.Sort = "lap desc,time,entry";
+                        this.raceDataGridView.DataSource = raceLapView.ToTable();
                     }
+                    // No cell is current, so none is open for editing over its position.
+                    raceDataGridView.CurrentCell = null;
 
                     // Positions go into the unbound column in display order, starting at 1, and
                     // are rewritten every tick because the sort can reorder rows.

@@ -34,7 +34,7 @@ namespace QuasaTo.Tests
         internal static void Feed(FrmMain form, string device, params string[] rounds)
         {
             ListBox reads = Find<ListBox>(form, "listBox1");
-            int fed = 0;
+            int fed = reads.Items.Count;
             foreach (string round in rounds)
             {
                 string[] passes = round.Split(' ');

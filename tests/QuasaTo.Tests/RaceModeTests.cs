@@ -271,11 +271,14 @@ namespace QuasaTo.Tests
                     object mode = typeof(FrmMain).GetField(modeField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                     FieldInfo start = typeof(TrainingBase).GetField("startTime", BindingFlags.Instance | BindingFlags.NonPublic);
                     FieldInfo calls = typeof(TrainingBase).GetField("timeCallMap", BindingFlags.Instance | BindingFlags.NonPublic);
-                    // Each whole minute run, by moving the start a minute back.
+                    FieldInfo ticking = typeof(TrainingBase).GetField("timerflg", BindingFlags.Instance | BindingFlags.NonPublic);
+                    // Each whole minute run, by moving the start a minute back once the tick that
+                    // called the minute before has ended.
                     for (int minute = 1; minute <= 4; minute++)
                     {
                         start.SetValue(mode, (DateTime)start.GetValue(mode) - TimeSpan.FromMinutes(1));
                         Wait.Until(() => ((Dictionary<int, int>)calls.GetValue(mode)).ContainsKey((6 - minute) * 60));
+                        Wait.Until(() => !(bool)ticking.GetValue(mode));
                     }
                     Wait.Until(() => console.ToString().Contains(string.Format(config.RaceVoiceConfig.TimeCall1, 2)));
                 });
@@ -341,6 +344,41 @@ namespace QuasaTo.Tests
             Assert.Equal(13.0, rows[1]["bast2"]);
             // Only B and C passed after the minute.
             Assert.Equal(new[] { "True", "", "True", "" }, Column(rows, "flg"));
+        }
+
+        [Fact]
+        public void AfterALapRaceTheBoardRanksBestLapPracticeByBestLap()
+        {
+            // The board on ディスプレイ1 shows a lap race, then best-lap practice: B's best 10.00 s in
+            // 2 laps beats A's 20.00 s in 3.
+            RaceConfig config = ShortRace(3);
+            config.MonitorConfig.MonitorNo = 2;
+            string[][] board = null;
+            bool editing = true;
+            Race(config, 3, "trainingMode2", new[] { "A", "B" },
+                new[] { "A,500 B,600", "A,1700 B,1900", "A,2900 B,3200" },
+                r => r.All(x => x["flg"].Equals(true)),
+                form =>
+                {
+                    Find<Button>(form, "btnStop").PerformClick();
+                    Label status = Find<Label>(form, "lblStatus");
+                    Wait.Until(() => status.Text == "計測停止");
+                    Find<ComboBox>(form, "cmbMode").SelectedIndex = 4;
+                    Find<Button>(form, "btnStart").PerformClick();
+                    Wait.Until(() => status.Text == "計測中");
+                    FrmMainTests.Feed(form, Environment.GetEnvironmentVariable("QUASATO_FTDI"),
+                        "A,10000 B,10100", "A,12000 B,11100", "A,14000");
+
+                    DataGridView grid = Find<DataGridView>(Application.OpenForms.OfType<frmBBS>().Single(), "raceDataGridView");
+                    Func<string[][]> shown = () => grid.Rows.Cast<DataGridViewRow>()
+                        .Select(r => new[] { (string)((DataRowView)r.DataBoundItem)["tagid"], Convert.ToString(r.Cells["dataGridViewRaceNo"].FormattedValue) }).ToArray();
+                    Wait.Until(() => shown().Length == 2 && shown()[0][0] == "B" && shown()[0][1] == "1" && !grid.IsCurrentCellInEditMode);
+                    board = shown();
+                    editing = grid.IsCurrentCellInEditMode;
+                });
+
+            Assert.Equal(new[] { new[] { "B", "1" }, new[] { "A", "2" } }, board);
+            Assert.False(editing);
         }
 
         [Fact]
