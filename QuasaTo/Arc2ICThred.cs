@@ -129,9 +129,8 @@ namespace QuasaTo
             }
             int chkSum = convert16(receivedBuff[65]) * 16 + convert16(receivedBuff[66]);
 
-            // The checksum is two hex digits, so it holds at most 255, while the sum of 20 values
-            // can reach 5100; a frame only passes when its sum fits in that range.
-            if (sum != chkSum)
+            // The checksum is two hex digits, so it holds the sum of the 20 values modulo 256.
+            if (sum % 256 != chkSum)
             {
                 commonData.WriteArc(ARC_NG, 0, ARC_NG.Length);
                 return;

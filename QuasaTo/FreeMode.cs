@@ -95,19 +95,25 @@ namespace QuasaTo {
 		}
 
 		public List<LapBean> GetLapData(string tagid) {
-			return FreeTableDAO.ConvertLapBean(lapTableDao.findData(tagid));
+			lock (lockObj) {
+				return FreeTableDAO.ConvertLapBean(lapTableDao.findData(tagid));
+			}
 		}
 
 		public List<FreeTableBean> GetEntryLapDatas() {
-			return FreeTableDAO.ConvertEntryBean(freeTableDao.SelectData());
+			lock (lockObj) {
+				return FreeTableDAO.ConvertEntryBean(freeTableDao.SelectData());
+			}
 		}
 
 		public FreeTableBean GetEntryData(string tagid) {
-			DataRow dataRow = freeTableDao.findData(tagid);
-			if (dataRow == null) {
-				return null;
+			lock (lockObj) {
+				DataRow dataRow = freeTableDao.findData(tagid);
+				if (dataRow == null) {
+					return null;
+				}
+				return FreeTableDAO.ConvertEntryBean(dataRow);
 			}
-			return FreeTableDAO.ConvertEntryBean(dataRow);
 		}
 
 		/// <summary>
@@ -329,35 +335,37 @@ namespace QuasaTo {
 				return;
 			}
 			try {
-				DataRow[] entryRows = freeTableDao.SelectDataBast(raceConfig.BbsConfig.EntryDelTime);
 				List<BBSDate> list = new List<BBSDate>();
-				foreach (DataRow dataRow in entryRows) {
-					BBSDate boardEntry = new BBSDate();
-					// Two spaces keep the number column filled when an entry has no number.
-					boardEntry.No = "  ";
-					if (dataRow["no"] != DBNull.Value && dataRow["no"] != null) {
-						boardEntry.No = dataRow["no"].ToString();
-					}
-					boardEntry.Lap = 0;
-					if (dataRow["lap"] != DBNull.Value && dataRow["lap"] != null) {
-						boardEntry.Lap = (int)dataRow["lap"];
-					}
-					boardEntry.Time = TimeSpan.Zero;
-					DateTime d = (DateTime)dataRow["time"];
-					TimeSpan timeSpan = DateTime.Now.Subtract(d);
-					// For about three seconds after a pass the board shows that lap's time, then
-					// switches to the driver's best. Times are handed over in whole milliseconds
-					// (32.4567 s as 32456 ms), which BBSDate rounds to the hundredth (32.46).
-					if (timeSpan.TotalSeconds > 3.0) {
-						if (dataRow["bast"] != DBNull.Value && dataRow["lap"] != null) {
-							double bestTime = (double)dataRow["bast"];
-							boardEntry.Time = new TimeSpan(0, 0, 0, 0, (int)(bestTime * 1000.0));
+				lock (lockObj) {
+					DataRow[] entryRows = freeTableDao.SelectDataBast(raceConfig.BbsConfig.EntryDelTime);
+					foreach (DataRow dataRow in entryRows) {
+						BBSDate boardEntry = new BBSDate();
+						// Two spaces keep the number column filled when an entry has no number.
+						boardEntry.No = "  ";
+						if (dataRow["no"] != DBNull.Value && dataRow["no"] != null) {
+							boardEntry.No = dataRow["no"].ToString();
 						}
-					} else if (dataRow["laptime"] != DBNull.Value && dataRow["laptime"] != null) {
-						double lapTime = (double)dataRow["laptime"];
-						boardEntry.Time = new TimeSpan(0, 0, 0, 0, (int)(lapTime * 1000.0));
+						boardEntry.Lap = 0;
+						if (dataRow["lap"] != DBNull.Value && dataRow["lap"] != null) {
+							boardEntry.Lap = (int)dataRow["lap"];
+						}
+						boardEntry.Time = TimeSpan.Zero;
+						DateTime d = (DateTime)dataRow["time"];
+						TimeSpan timeSpan = DateTime.Now.Subtract(d);
+						// For about three seconds after a pass the board shows that lap's time, then
+						// switches to the driver's best. Times are handed over in whole milliseconds
+						// (32.4567 s as 32456 ms), which BBSDate rounds to the hundredth (32.46).
+						if (timeSpan.TotalSeconds > 3.0) {
+							if (dataRow["bast"] != DBNull.Value && dataRow["lap"] != null) {
+								double bestTime = (double)dataRow["bast"];
+								boardEntry.Time = new TimeSpan(0, 0, 0, 0, (int)(bestTime * 1000.0));
+							}
+						} else if (dataRow["laptime"] != DBNull.Value && dataRow["laptime"] != null) {
+							double lapTime = (double)dataRow["laptime"];
+							boardEntry.Time = new TimeSpan(0, 0, 0, 0, (int)(lapTime * 1000.0));
+						}
+						list.Add(boardEntry);
 					}
-					list.Add(boardEntry);
 				}
 				bbsdPost.SendPosLedBBS(list);
 			} catch (Exception ex) {
@@ -376,8 +384,9 @@ namespace QuasaTo {
 		}
 
 		/// <summary>
-		/// Tag events arrive off the UI thread; marshalling through the owner form keeps DataTable
-		/// access on the UI thread. This throws if the form has no window handle yet or has been
+		/// Tag events arrive off the UI thread; marshalling through the owner form keeps the table
+		/// writes on the UI thread, under lockObj, which the board timer, the upload and the remote
+		/// client's reads also take. This throws if the form has no window handle yet or has been
 		/// disposed.
 		/// </summary>
 		private void doRaceICTagReciv(ICTagData data) {
@@ -486,7 +495,10 @@ namespace QuasaTo {
 		/// </summary>
 		private void AddEntry(ICTagData data) {
 			try {
-				FreeTableDAO.FreeTableRow freeTableRow = freeTableDao.AddData(data);
+				FreeTableDAO.FreeTableRow freeTableRow;
+				lock (lockObj) {
+					freeTableRow = freeTableDao.AddData(data);
+				}
 				bool recordSoundPlayed = false;
 				// A pass with zero or negative lap time (such as a driver's first crossing)
 				// updates the entry row only; no lap is recorded and no sound plays.
@@ -495,7 +507,9 @@ namespace QuasaTo {
 					if (freeTableRow.Row["lap"] != DBNull.Value) {
 						lap = (int)freeTableRow.Row["lap"];
 					}
-					lapTableDao.AddData(lap, data);
+					lock (lockObj) {
+						lapTableDao.AddData(lap, data);
+					}
 					if (freeTableRow.Row["bast"] != DBNull.Value) {
 						double bestTime = (double)freeTableRow.Row["bast"];
 						// A course time of zero means no record yet, so the first best lap seen
@@ -742,28 +756,30 @@ namespace QuasaTo {
 		protected virtual void postLapDatas(object sender) {
 			try {
 				List<string> list = new List<string>();
-				DataRow[] entryRows = freeTableDao.SelectDataBast();
-				foreach (DataRow dataRow in entryRows) {
-					string tagid = (string)dataRow["tagid"];
-					DateTime uT = (DateTime)dataRow["time"];
-					if (threadColtrol.CommonData.GetTag2Name(tagid) != null) {
-						list.Add(tagid);
-					}
-				}
-				if (list.Count <= 0) {
-					return;
-				}
 				ServerAccess serverAccess = new ServerAccess(raceConfig);
 				JArray jArray = new JArray();
-				foreach (string item in list) {
-					Tag2Name tag2Name = threadColtrol.CommonData.GetTag2Name(item);
-					DataRow[] bestLapData = lapTableDao.GetBestLapData(item);
-					List<LapBean> list2 = new List<LapBean>();
-					for (int i = 0; i < 3 && i < bestLapData.Length; i++) {
-						LapBean item2 = FreeTableDAO.ConvertLap(bestLapData[i]);
-						list2.Add(item2);
+				lock (lockObj) {
+					DataRow[] entryRows = freeTableDao.SelectDataBast();
+					foreach (DataRow dataRow in entryRows) {
+						string tagid = (string)dataRow["tagid"];
+						DateTime uT = (DateTime)dataRow["time"];
+						if (threadColtrol.CommonData.GetTag2Name(tagid) != null) {
+							list.Add(tagid);
+						}
 					}
-					jArray.Add(serverAccess.getJSonEntrys(tag2Name, list2));
+					if (list.Count <= 0) {
+						return;
+					}
+					foreach (string item in list) {
+						Tag2Name tag2Name = threadColtrol.CommonData.GetTag2Name(item);
+						DataRow[] bestLapData = lapTableDao.GetBestLapData(item);
+						List<LapBean> list2 = new List<LapBean>();
+						for (int i = 0; i < 3 && i < bestLapData.Length; i++) {
+							LapBean item2 = FreeTableDAO.ConvertLap(bestLapData[i]);
+							list2.Add(item2);
+						}
+						jArray.Add(serverAccess.getJSonEntrys(tag2Name, list2));
+					}
 				}
 				serverAccess.postEntrys(jArray);
 				sendTime = DateTime.Now;

@@ -714,14 +714,17 @@ namespace QuasaTo
             try
             {
                 TrainingEntryData d;
-                if (this.trainingEntryDataMap.ContainsKey(data.Id))
+                lock (this.lockObj)
                 {
-                    d = this.trainingEntryDataMap[data.Id];
-                }
-                else
-                {
-                    d = new TrainingEntryData();
-                    this.trainingEntryDataMap.Add(data.Id, d);
+                    if (this.trainingEntryDataMap.ContainsKey(data.Id))
+                    {
+                        d = this.trainingEntryDataMap[data.Id];
+                    }
+                    else
+                    {
+                        d = new TrainingEntryData();
+                        this.trainingEntryDataMap.Add(data.Id, d);
+                    }
                 }
                 DataRow row24 = null;
                 DataRow row24L = null;

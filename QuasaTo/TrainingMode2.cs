@@ -669,14 +669,17 @@ namespace QuasaTo
       try
       {
         TrainingEntryData trainingEntryData;
-        if (this.trainingEntryDataMap.ContainsKey(data.Id))
+        lock (this.lockObj)
         {
-          trainingEntryData = (TrainingEntryData)this.trainingEntryDataMap[data.Id];
-        }
-        else
-        {
-          trainingEntryData = new TrainingEntryData();
-          this.trainingEntryDataMap.Add(data.Id, trainingEntryData);
+          if (this.trainingEntryDataMap.ContainsKey(data.Id))
+          {
+            trainingEntryData = (TrainingEntryData)this.trainingEntryDataMap[data.Id];
+          }
+          else
+          {
+            trainingEntryData = new TrainingEntryData();
+            this.trainingEntryDataMap.Add(data.Id, trainingEntryData);
+          }
         }
 
         DataRow row = null;

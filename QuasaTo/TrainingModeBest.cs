@@ -585,14 +585,17 @@ namespace QuasaTo
             try
             {
                 TrainingEntryData ted;
-                if (trainingEntryDataMap.ContainsKey(data.Id))
+                lock (lockObj)
                 {
-                    ted = trainingEntryDataMap[data.Id];
-                }
-                else
-                {
-                    ted = new TrainingEntryData();
-                    trainingEntryDataMap.Add(data.Id, ted);
+                    if (trainingEntryDataMap.ContainsKey(data.Id))
+                    {
+                        ted = trainingEntryDataMap[data.Id];
+                    }
+                    else
+                    {
+                        ted = new TrainingEntryData();
+                        trainingEntryDataMap.Add(data.Id, ted);
+                    }
                 }
 
                 // 記録ボタンではずされた車両であれば取り込まない

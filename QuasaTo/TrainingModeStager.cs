@@ -819,14 +819,17 @@ namespace QuasaTo
             try
             {
                 TrainingEntryData trainingEntryData;
-                if (trainingEntryDataMap.ContainsKey(data.Id))
+                lock (lockObj)
                 {
-                    trainingEntryData = trainingEntryDataMap[data.Id];
-                }
-                else
-                {
-                    trainingEntryData = new TrainingEntryData();
-                    trainingEntryDataMap.Add(data.Id, trainingEntryData);
+                    if (trainingEntryDataMap.ContainsKey(data.Id))
+                    {
+                        trainingEntryData = trainingEntryDataMap[data.Id];
+                    }
+                    else
+                    {
+                        trainingEntryData = new TrainingEntryData();
+                        trainingEntryDataMap.Add(data.Id, trainingEntryData);
+                    }
                 }
 
 
